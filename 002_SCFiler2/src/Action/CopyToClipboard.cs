@@ -1,0 +1,41 @@
+namespace SCFiler2.Action {
+    using System.Windows.Forms;
+    using SCFiler2.FileSystem;
+
+    public class CopyToClipboard : Action {
+        public override string DisplayString {
+            get {
+                return "クリップボードへコピー";
+            }
+        }
+
+        public override ActionType Type {
+            get {
+                return ActionType.FileOperation;
+            }
+        }
+
+        /// <summary>
+        /// Places the selected items on the clipboard marked as copy, so a later paste copies them.
+        /// </summary>
+        public override void execute() {
+            MainForm form = MainForm.Instance;
+            if(form.FocusedViewType == MainForm.EFocusedViewType.FileView) {
+                FileView view = form.getLastFocusedFileView();
+                // An empty selection is refused and the clipboard keeps its previous contents.
+                if(view.SelectedFilerItems.Count == 0) {
+                    SCFiler2System.showTempMessage("ファイルが選択されていません");
+                    return;
+                }
+                ClipboardManager.sendToClipboard(ClipboardManager.EffectType.Copy, view.SelectedFilerItems);
+                SCFiler2System.showTempMessage("選択アイテムをクリップボードにコピーしました");
+                // Lets the views re-read the clipboard state.
+                form.checkUpdateAllView();
+            }else {
+
+            }
+        }
+
+
+    }
+}

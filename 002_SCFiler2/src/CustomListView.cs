@@ -1,0 +1,47 @@
+using System.Runtime.InteropServices;
+using System;
+using System.Windows.Forms;
+
+namespace SCFiler2
+{
+    delegate void ListViewFocusChangedDelegate(int index);
+
+	/// <summary>
+	/// Raises FocusChanged by reading the native notification directly, before base handling runs.
+	/// </summary>
+	class CustomListView : ListView
+	{
+		//ファイルビューの挙動を制御する為にいる
+		//1)ビューセットが作られた時 ビューセットのアクティブビューを設定
+		//2)フォーカスが移ったとき、そのビューをアクティブビューにセット
+
+		internal ListViewFocusChangedDelegate FocusChanged;
+
+		/// <summary>
+		///  メッセージを低レベルで受け取る
+		/// </summary>
+		protected override void WndProc(ref Message m)
+		{
+			if (m.Msg == 0x204E)
+			{
+				if (-101
+					== Marshal.ReadInt32(m.LParam, (IntPtr.Size + 4))) //Code
+				{
+					// The index read at IntPtr.Size+8 is passed on only when bit 1 of the value at
+					// IntPtr.Size+16 is set.
+					if ((Marshal.ReadInt32(m.LParam, (IntPtr.Size + 16)) & 1) != 0)
+					{
+						int selectedIndex = Marshal.ReadInt32(m.LParam, (IntPtr.Size + 8));
+						if (this.FocusChanged != null)
+                        {
+                            this.FocusChanged(selectedIndex);
+						}
+					}
+				}
+			}
+
+			// Every message still reaches base.WndProc, so the default list view behavior is kept.
+			base.WndProc(ref m);
+		}
+	}
+}

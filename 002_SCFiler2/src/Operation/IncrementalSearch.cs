@@ -1,0 +1,39 @@
+using System;
+using SCFiler2.ViewInterface;
+using SCFiler2.ListViewControl;
+
+namespace SCFiler2.Operation
+{
+	public class IncrementalSearch : Action
+	{
+		public override string DisplayString
+		{
+			get { return "インクリメンタルサーチ"; }
+		}
+
+		public override ActionType Type
+		{
+			get { return ActionType.View; }
+		}
+
+		/// <summary>
+		/// Needs focus on a file view with at least one item. It adds the Incremental mode, which
+		/// the list controller then checks before key commands.
+		/// </summary>
+		public override void Execute()
+		{
+			if( ViewInterfaces.CurrentItemView.Type != ViewType.FileView )
+			{
+				SCFiler2System.ShowTempMessage( "ファイルビューにフォーカスがありません" );
+				return;
+			}
+			if( ViewInterfaces.CurrentItemView.Items.Count == 0 )
+			{
+				SCFiler2System.ShowTempMessage( "ビューにアイテムがないのでインクリメンタルサーチはOnになりません" );
+				return;
+			}
+			FileView fileView = MainForm.Instance.GetLastFocusedFileView();
+			fileView.AddSearchMode( ItemSearcher.SearchType.Incremental );
+		}
+	}
+}
