@@ -11,7 +11,6 @@ using SCFiler2.EventInterface;
 using Operation = SCFiler2.Operation;
 using SCFiler2.FileSystem;
 using ItemInterface=SCFiler2.ItemInterface;
-using ControlUtil=SCFiler2.Control.ControlUtil;
 using SCFiler2.Util;
 using SCFiler2.ListViewControl;
 using SCFiler2.ViewInterface;
@@ -26,7 +25,7 @@ namespace SCFiler2
 	{
 		public ViewType Type
 		{
-			get { return ViewType.File ; }
+			get { return ViewType.FileView ; }
 		}
 
 		public ViewMode ViewMode
@@ -172,7 +171,7 @@ namespace SCFiler2
 			// 今までの作業を終了
 			switch(this.viewMode)
 			{
-				case ViewMode.Preview:
+				case ViewMode.PreviewInPreviewMode:
 					this.exitPreview();
 					break;
 				case ViewMode.Thumbnail:
@@ -193,11 +192,11 @@ namespace SCFiler2
 					this.previewPictureBox.Visible = false;
 					this.viewMode = ViewMode.Normal;
 					break;
-				case ViewMode.Preview:
+				case ViewMode.PreviewInPreviewMode:
 					this.previewPictureBox.Visible = true;
 					previewPictureBox.Dock = DockStyle.Fill;
 					this.listView.Visible = false;
-					this.viewMode = ViewMode.Preview;
+					this.viewMode = ViewMode.PreviewInPreviewMode;
 					this.drawPreview(anotherView.FocusedFilerItem) ;
 					break;
 				case ViewMode.Thumbnail :
@@ -1342,7 +1341,7 @@ namespace SCFiler2
 					case ViewInterface.SelectMode.Normal :
 						currentListViewController = new NormalListViewController(this,virtualListView);
 						break;
-					case ViewInterface.SelectMode.EasySelect :
+					case ViewInterface.SelectMode.Easy :
 						currentListViewController = new EasySelectListViewController(this,virtualListView);
 						break;
 				} 
@@ -1658,7 +1657,7 @@ namespace SCFiler2
 		{
 			SCFiler2.FileView another=MainForm.Instance.GetAnotherFileView(this);
 			
-			if(another.viewMode==ViewMode.Preview){
+			if(another.viewMode==ViewMode.PreviewInPreviewMode){
 				ItemInterface.IFilerItem tmpFocusedFilerItem = this.virtualListView.FocusedItem.FilerItem;
 
 				another.drawPreview(tmpFocusedFilerItem);

@@ -820,7 +820,7 @@ namespace SCFiler2
             if (JobManager.Instance.HasActiveJob == true)
             {
                 Messagebox.DialogResult result = Messagebox.Show("確認","ジョブを全てキャンセルしますか？");
-                if (result == Messagebox.DialogResult.OK)
+                if (result == Messagebox.DialogResult.Yes)
                 {
                     JobManager.Instance.CancelAllJob();
                 }

@@ -9,7 +9,7 @@ namespace SCFiler2.ViewInterface
 
 	public enum ViewMode
 	{
-		Normal, ListInPreviewMode, PreviewInPreviewMode
+		Normal, ListInPreviewMode, PreviewInPreviewMode, Thumbnail
 	}
 
 	public interface IFileView : IItemView

@@ -79,7 +79,7 @@ namespace SCFiler2.FileSystem
 
                     // 親フォルダと戻るリンクの場合
                 }
-                else if (item.Type == ItemType.ParentAndReturnLink)
+                else if (item.Type == ItemType.Other)
                 {
                     SCFiler2System.ShowHistoryMessage(item.FullName + "は移動できません");
                     // Parent and return links are skipped with their own message and never reach

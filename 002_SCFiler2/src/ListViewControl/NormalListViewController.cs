@@ -32,7 +32,7 @@ namespace SCFiler2.ListViewControl
 
 		public override SCFiler2.ViewInterface.SelectMode Type
 		{
-			get { return SCFiler2.ViewInterface.SelectMode.Explorer; }
+			get { return SCFiler2.ViewInterface.SelectMode.Normal; }
 		}
 
 		/// <summary>

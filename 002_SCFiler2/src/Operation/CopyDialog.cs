@@ -90,10 +90,10 @@ namespace SCFiler2.Operation
                     fileView.UpdateView();
                     otherFileView.UpdateView();
                     // Both panes may have changed, so both leave select mode and view mode.
-                    fileView.SelectMode = SelectMode.OFF;
-                    otherFileView.SelectMode = SelectMode.OFF;
-                    fileView.ViewMode = ViewMode.OFF;
-                    otherFileView.ViewMode = ViewMode.OFF;
+                    fileView.SelectMode = SelectMode.Normal;
+                    otherFileView.SelectMode = SelectMode.Normal;
+                    fileView.ViewMode = ViewMode.Normal;
+                    otherFileView.ViewMode = ViewMode.Normal;
                     break;
                 case OperationTargetDialog.Target.Clipboard:
                     // This only places the items on the clipboard with a copy effect. No copy job
@@ -126,7 +126,7 @@ namespace SCFiler2.Operation
                         SCFiler2System.ShowTempMessage("コマンドをキャンセルしました");
                         return;
                     }
-                    fileView.SelectMode = SelectMode.OFF;
+                    fileView.SelectMode = SelectMode.Normal;
                     ViewInterfaces.CheckUpdateAllView();
                     break;
                 case OperationTargetDialog.Target.RightUnder:
@@ -158,7 +158,7 @@ namespace SCFiler2.Operation
                         {
                             JobManager.Instance.ExecuteJobNow(job3);
                         }
-                        fileView.SelectMode = SelectMode.OFF;
+                        fileView.SelectMode = SelectMode.Normal;
                         ViewInterfaces.CheckUpdateAllView();
                     }
                     else

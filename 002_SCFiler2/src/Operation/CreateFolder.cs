@@ -36,7 +36,7 @@ namespace SCFiler2.Operation
         public override void Execute()
         {
             // FileViewにフォーカスがない場合はコマンドを無視する
-            if (ViewInterfaces.CurrentItemView.Type != ViewType.File)
+            if (ViewInterfaces.CurrentItemView.Type != ViewType.FileView)
             {
                 SCFiler2System.ShowTempMessage("FileViewにフォーカスがありません");
                 return;

@@ -71,7 +71,7 @@ namespace SCFiler2.Operation
                         JobManager.Instance.ExecuteJobNow(job);
                     }                                        
                     fileView.UpdateView();                    
-                    fileView.SelectMode = SelectMode.OFF;
+                    fileView.SelectMode = SelectMode.Normal;
                     break;
                 // Results other than OK and Cancel end the command silently.
                 case DialogResult.Cancel:

@@ -33,7 +33,7 @@ namespace SCFiler2.Operation
                 IFileView targetView = ViewInterfaces.LastFocusedFileView;
                 // Mark mode stays on until something resets it; paste and forward both set it back
                 // to None.
-                targetView.SelectMode = SelectMode.Mark;
+                targetView.SelectMode = SelectMode.Easy;
             }
             else
             {

@@ -27,12 +27,12 @@ namespace SCFiler2.Operation
 				SCFiler2System.ShowTempMessage( "ファイルビューにフォーカスがありません" );
 				return;
 			}
-			if( ViewInterfaces.CurrentItemView.Items.Count == 0 )
+			FileView fileView = MainForm.Instance.GetLastFocusedFileView();
+			if( fileView.Items.Count == 0 )
 			{
 				SCFiler2System.ShowTempMessage( "ビューにアイテムがないのでインクリメンタルサーチはOnになりません" );
 				return;
 			}
-			FileView fileView = MainForm.Instance.GetLastFocusedFileView();
 			fileView.AddSearchMode( ItemSearcher.SearchType.Incremental );
 		}
 	}

@@ -22,20 +22,20 @@ namespace SCFiler2.Operation
 			// Does nothing, with no message, while Migemo is disabled.
 			if (!MigemoImpl.Instance.Enabled) return;
 
-			if (ViewInterfaces.CurrentItemView.Type != ViewType.File)
+			if (ViewInterfaces.CurrentItemView.Type != ViewType.FileView)
 			{
 				SCFiler2System.ShowTempMessage("ファイルビューにフォーカスがありません");
 				return;
 			}
 
 			// With no items there is nothing to search, so search mode is not turned on.
-			if (ViewInterfaces.CurrentItemView.Items.Count == 0)
+			FileView fileView = MainForm.Instance.GetLastFocusedFileView();
+			if (fileView.Items.Count == 0)
 			{
 				SCFiler2System.ShowTempMessage("ビューにアイテムがないため、MigemoはOnになりません");
 				return;
 			}
 
-			FileView fileView = MainForm.Instance.GetLastFocusedFileView();
 			fileView.AddSearchMode(ItemSearcher.SearchType.Migemo);
 		}
 	}

@@ -26,7 +26,7 @@ namespace SCFiler2.Operation
 		{
 			// All guards run before any dialog opens: the focus must be on a file view, the pane
 			// must not show the drive list, and at least one item must be selected.
-			if (ViewInterfaces.CurrentItemView.Type != ViewType.File)
+			if (ViewInterfaces.CurrentItemView.Type != ViewType.FileView)
 			{
 				SCFiler2System.ShowTempMessage("このコマンドは現在のビューでは使用できません");
 				return;
@@ -84,11 +84,11 @@ namespace SCFiler2.Operation
 						ViewInterfaces.CheckUpdateAllView();
 						fileView.UpdateView();
 						fileView.SelectMode = SelectMode.Normal;
-						fileView.ViewMode = ViewMode.Browse;
+						fileView.ViewMode = ViewMode.Normal;
 
 						anotherView.UpdateView();
 						anotherView.SelectMode = SelectMode.Normal;
-						anotherView.ViewMode = ViewMode.Browse;
+						anotherView.ViewMode = ViewMode.Normal;
 						return;
 
 

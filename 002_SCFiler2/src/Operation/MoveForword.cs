@@ -29,12 +29,12 @@ namespace SCFiler2.Operation
         {
             // The check uses MainForm.FocusedViewType. In any other view the command does nothing
             // and shows no message.
-            if ( MainForm.Instance.FocusedViewType == ViewType.FileView )
+            if ( MainForm.Instance.FocusedViewType == MainForm.EFocusedViewType.FileView )
             {
                 IFileView targetView = ViewInterfaces.LastFocusedFileView;
                 targetView.ChangePathHistoryForward();
                 // Marking mode ends after moving forward in the history.
-                targetView.SelectMode = SelectMode.None;
+                targetView.SelectMode = SelectMode.Normal;
             }
         }
 

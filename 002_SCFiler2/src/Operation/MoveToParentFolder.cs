@@ -22,7 +22,7 @@ namespace SCFiler2.Operation
 		/// </summary>
 		public override void Execute()
 		{
-			if (ViewInterfaces.CurrentItemView.Type == ViewType.File)
+			if (ViewInterfaces.CurrentItemView.Type == ViewType.FileView)
 			{
 				SCFiler2.ViewInterface.IFileView fileView = ViewInterfaces.LastFocusedFileView;
 

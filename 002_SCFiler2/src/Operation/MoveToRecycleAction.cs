@@ -48,7 +48,7 @@ namespace SCFiler2.Operation
                     // The job runs directly on this thread, without going through JobManager.
                     job.Execute();
                     fileView.UpdateView();
-                    fileView.SelectMode = SelectMode.OFF;
+                    fileView.SelectMode = SelectMode.Normal;
                 }
             }
             else
@@ -90,7 +90,7 @@ namespace SCFiler2.Operation
                 // Root gives the drive of the current folder, e.g. "D:\work\src" becomes "D:\".
                 System.IO.DirectoryInfo dInfo = new System.IO.DirectoryInfo(fileView.CurrentPath);
                 fileView.ChangePath(dInfo.Root.ToString());
-                fileView.SelectMode = SelectMode.OFF;
+                fileView.SelectMode = SelectMode.Normal;
             }
             else
             {
@@ -126,7 +126,7 @@ namespace SCFiler2.Operation
                 // An empty path shows the drive list. Other actions check for this same empty
                 // value.
                 fileView.ChangePath("");
-                fileView.SelectMode = SelectMode.OFF;
+                fileView.SelectMode = SelectMode.Normal;
             }
             else
             {

@@ -23,8 +23,8 @@ namespace SCFiler2.Operation
         public override void Execute()
         {
             // 現在フォーカスがあるビューを得る
-            IView currentView = ViewInterfaces.CurrentItemView;
-            if (currentView.Type != ViewType.File)
+            IItemView currentView = ViewInterfaces.CurrentItemView;
+            if (currentView.Type != ViewType.FileView)
             {
                 SCFiler2System.ShowTempMessage("このコマンドは現在のビューでは使用できません");
                 return;

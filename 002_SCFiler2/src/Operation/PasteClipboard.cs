@@ -99,7 +99,7 @@ namespace SCFiler2.Operation
                     // pasted and only the views are checked.
                     ViewInterfaces.CheckUpdateAllView();
                     // Any marking mode on the target view ends after a paste.
-                    targetView.SelectMode = SelectMode.None;
+                    targetView.SelectMode = SelectMode.Normal;
 
             }
             else

@@ -32,9 +32,9 @@ namespace SCFiler2.Operation
                 IFileView theOtherFileView = ViewInterfaces.OtherOfLastFocusedFileView;
 
                 /*プレビューモードでなければプレビューモード*/
-                if (theOtherFileView.ViewMode != ViewMode.Preview)
+                if (theOtherFileView.ViewMode != ViewMode.PreviewInPreviewMode)
                 {
-                    theOtherFileView.ViewMode = ViewMode.Preview;
+                    theOtherFileView.ViewMode = ViewMode.PreviewInPreviewMode;
                 }
                 else//プレビューモードであれば通常モードに
                 {

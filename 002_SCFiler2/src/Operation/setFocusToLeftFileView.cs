@@ -41,11 +41,8 @@ namespace SCFiler2.Operation
 		//Overrde
 		public override void Execute()
 		{
-            // Focus is moved first and the mode set after, so the left view always ends in
-            // FilePath mode whatever mode it was in before.
             IFileView leftView = ViewInterfaces.LeftFileView;
             leftView.Focus();
-            leftView.ViewMode = ViewMode.FilePath;
 		}
 		#endregion
 	}
