@@ -1,4 +1,4 @@
-// TEMPORARY SCAFFOLD (area B, issues 4, 6, 10): declarations only. Replace with real classes, then delete.
+// TEMPORARY SCAFFOLD (area B, issues 4, 6): declarations only. Replace with real classes, then delete.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -62,31 +62,5 @@ namespace SCFiler2
         public int Count { get { throw new NotImplementedException(); } }
         public CustomToolbarItem GetItem(int i) { throw new NotImplementedException(); }
         public void Add(CustomToolbarItem item) { }
-    }
-    public class ExternalTool
-    {
-        public ExternalTool(int index, string title, string path, string argument) { throw new NotImplementedException(); }
-        public int Index { get { throw new NotImplementedException(); } }
-        public string Title { get; set; } public string Path { get; set; } public string Argument { get; set; }
-        public void Execute() { }
-    }
-    public class ExternalToolManager
-    {
-        public static ExternalToolManager Instance { get { throw new NotImplementedException(); } }
-        public ExternalTool GetItem(int index) { throw new NotImplementedException(); }
-        public void Regist(ExternalTool tool) { } public void Remove(int index) { } public void Save() { }
-    }
-    public class ExtensionRelationCustomize
-    {
-        public static ExtensionRelationCustomize Instance { get { throw new NotImplementedException(); } }
-        public class Item { public string expression; public int num; }
-        public List<Item> Items { get { throw new NotImplementedException(); } }
-        public void Add(Item item) { } public void Remove(int index) { } public void Update(int index, Item item) { } public void Save() { }
-        public void Execute(ItemInterface.IFilerItem item) { }
-    }
-    public class ExtensionRelationCustomForm : Form
-    {
-        public DialogResult ShowDialog(string expression, int num) { throw new NotImplementedException(); }
-        public ExtensionRelationCustomize.Item InputItem { get { throw new NotImplementedException(); } }
     }
 }
