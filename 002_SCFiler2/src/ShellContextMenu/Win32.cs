@@ -53,6 +53,17 @@ namespace ShellContextMenu
 		public int Code;
 	}
 
+	/// <summary>
+	/// STRRET: Type tells what the union after it holds: a wide string (OleStr), an offset into
+	/// the item id, or 260 ANSI bytes. Size covers those bytes after the pointer-aligned union.
+	/// </summary>
+	[StructLayout(LayoutKind.Sequential, Size = 272)]
+	public struct StrRet
+	{
+		public uint Type;
+		public IntPtr OleStr;
+	}
+
 	#endregion
 
 	#region Publics
@@ -67,6 +78,11 @@ namespace ShellContextMenu
 		Control = 2,
 		Shift = 4,
 		Windows = 8
+	}
+
+	public enum ShowWindowCommand
+	{
+		ShowNormal = 1
 	}
 
 	public enum IconSize
