@@ -14,7 +14,7 @@ namespace SCFiler2.Tests
 	public class StubsTests
 	{
 		[Fact]
-		public void SettingFileKeepsEntriesInConfigIniBesideTheExe()
+		public void SettingFileKeepsEntriesInConfigIni()
 		{
 			SettingFile ini = SettingFile.Instance;
 			try
@@ -25,7 +25,7 @@ namespace SCFiler2.Tests
 				Assert.Equal("栗の木", ini.Load("StubsTests", "木"));
 				Assert.Equal("kept", ini.Load("StubsTests2", "other"));
 				Assert.Equal("", ini.Load("StubsTests", "missing"));
-				Assert.Contains("栗の木", File.ReadAllText(Application.StartupPath + "/config.ini"));
+				Assert.Contains("栗の木", File.ReadAllText(TestConfig.ConfigFile));
 				// Load's buffer holds 256 bytes: the value comes back cut to 255.
 				ini.Save("StubsTests", "long", new string('x', 300));
 				Assert.Equal(new string('x', 255), ini.Load("StubsTests", "long"));
