@@ -28,8 +28,7 @@ namespace SCFiler2
 
 			try
 			{
-				// The path is relative to the current directory, not to the executable.
-				this.icon = new Icon("icons\\" + iconFile);
+				this.icon = new Icon(System.Windows.Forms.Application.StartupPath + "\\icons\\" + iconFile);
 			}
 			catch (System.IO.FileNotFoundException e)
 			{
@@ -87,7 +86,7 @@ namespace SCFiler2
 
 				try
 				{
-					if (tool != null)
+					if (tool != null && ExternalToolManager.Instance.GetItem(tool.Index) != null)
 					{
 						//そのような外部ツールがあるなら、それをICONの作成に利用する
 						this.icon = System.Drawing.Icon.ExtractAssociatedIcon(
@@ -206,7 +205,7 @@ namespace SCFiler2
 			}
 			else
 			{
-				if (System.IO.File.Exists("icons\\" + ret[2]))
+				if (System.IO.File.Exists(System.Windows.Forms.Application.StartupPath + "\\icons\\" + ret[2]))
 				{
 					return new CustomToolbarItem(action.DisplayString, ret[2]);
 				}

@@ -174,6 +174,7 @@ namespace SCFiler2
 				return;
 			}
 			string targetKey = this.newKey.Text;
+			if(targetKey == "") return;
 			Action conflicitingAction = KeyCommandManager.Instance.GetAssignedAction(targetKey);
 			if(conflicitingAction != null)
 			{
@@ -212,23 +213,13 @@ namespace SCFiler2
 				this.actionTypeComboBox.Items.Add(Action.GetTypeString(actType));
 			}
 			// Setting SelectedItem fires actionTypeComboBox_SelectedIndexChanged, which clears
-			// actionList and refills it from ActionManager.AllActionID. The items added just below
-			// are added on top of that list.
+			// actionList and refills it from ActionManager.AllActionID.
 			this.actionTypeComboBox.SelectedItem = allActionOptionString;
 			
 			//リストビューカラムヘッダ設定
 			actionList.Columns.Add("", 220);
 
-			//リストビューアイテム追加
 			Action action;
-			ListViewItem item;
-			foreach(ActionManager.ActionID act in Enum.GetValues(typeof(ActionManager.ActionID)))
-			{
-				action = ActionManager.CreateAction(act);
-				item = new ListViewItem(action.DisplayString);
-				item.Tag = act;
-				actionList.Items.Add(item);
-			}
 
 			changeDriveByNumkeyCheckbox.Checked = scf2Sys.Option.KeyCommand.ChangeDriveByNumKey;
 
@@ -655,6 +646,7 @@ namespace SCFiler2
 				return;
 			}
 			string targetKey = this.newKeyForPluginTextBox.Text;
+			if(targetKey == "") return;
 			PluginInterface.Client conflicitingPlugin= 
 				KeyCommandManager.Instance.GetAssignedPlugin(targetKey);
 			
@@ -713,26 +705,27 @@ namespace SCFiler2
 			{
 				return;
 			}
-			// The release is not followed by Save, and oldKeyForPluginTextBox is not cleared here.
 			PluginInterface.Client client = (PluginInterface.Client)
 				this.pluginListView.SelectedItems[0].Tag;
 
 			//解除
 			KeyCommandManager.Instance.ReleaseAssignedKey(client); 
+			KeyCommandManager.Instance.Save();
+			this.oldKeyForPluginTextBox.Text = "";
 		}
 
 		/// <summary>
-		/// The plugin key box is enabled or disabled by whether it holds text; it is not a button.
+		/// The release button is enabled only while a plugin has an assigned key shown.
 		/// </summary>
 		private void oldKeyForPluginTextBox_TextChanged(object sender, System.EventArgs e)
 		{
 			if(this.oldKeyForPluginTextBox.Text == "")
 			{
-				this.oldKeyForPluginTextBox.Enabled = false;
+				this.releaseKeyAssignForPluginButton.Enabled = false;
 			}
 			else
 			{
-				this.oldKeyForPluginTextBox.Enabled = true;
+				this.releaseKeyAssignForPluginButton.Enabled = true;
 			}
 		}
 	}
