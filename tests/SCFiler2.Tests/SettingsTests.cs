@@ -108,6 +108,7 @@ namespace SCFiler2.Tests
 		public void ToolbarSurvivesSaveAndLoadSkippingBrokenItems()
 		{
 			string icons = Application.StartupPath + "\\icons";
+			bool made = !Directory.Exists(icons);
 			Directory.CreateDirectory(icons);
 			using (FileStream stream = File.Create(icons + "\\settings-test.ico"))
 			{
@@ -129,6 +130,7 @@ namespace SCFiler2.Tests
 				toolbar.Clear();
 				toolbar.Save();
 				File.Delete(icons + "\\settings-test.ico");
+				if (made) Directory.Delete(icons);
 			}
 		}
 	}
