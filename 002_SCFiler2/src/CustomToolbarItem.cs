@@ -87,7 +87,7 @@ namespace SCFiler2
 
 				try
 				{
-					if (tool != null)
+					if (tool != null && ExternalToolManager.Instance.GetItem(tool.Index) != null)
 					{
 						//そのような外部ツールがあるなら、それをICONの作成に利用する
 						this.icon = System.Drawing.Icon.ExtractAssociatedIcon(

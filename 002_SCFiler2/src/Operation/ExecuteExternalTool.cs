@@ -24,7 +24,13 @@ namespace SCFiler2.Operation
         {
             // The tool is looked up on every run, so later edits to the tool list take effect
             // here.
-            ExternalToolManager.Instance.GetItem( Index ).Execute();
+            ExternalTool tool = ExternalToolManager.Instance.GetItem( Index );
+            if (tool == null)
+            {
+                SCFiler2System.ShowTempMessage("外部ツール" + Index + "は登録されていません");
+                return;
+            }
+            tool.Execute();
         }
 
         #endregion
