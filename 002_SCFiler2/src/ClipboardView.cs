@@ -22,12 +22,12 @@ namespace SCFiler2
             // Only a file drop list is shown. Any other clipboard content leaves the list empty.
             if (Clipboard.ContainsFileDropList())
             {
-                System.Collections.Specialized.StringCollection files = Clipboard.GetFileDropList();
-                foreach (string file in files)
+                // Clipboard.GetFileDropList throws on Mono; a path gone since the copy gives null.
+                foreach (SCFiler2.ItemInterface.IFilerItem f in SCFiler2.FileSystem.ClipboardManager.GetFilesInClipboard())
                 {
-                    SCFiler2.FileSystem.File f = new SCFiler2.FileSystem.File(file);
+                    if (f == null) continue;
                     ListViewItem item = new ListViewItem(f.Name);
-                    // Tag keeps the File object so that later code gets the item, not just its
+                    // Tag keeps the item object so that later code gets the item, not just its
                     // name.
                     item.Tag = f;
                     this.itemList.Items.Add(item);

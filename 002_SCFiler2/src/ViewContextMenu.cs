@@ -81,7 +81,8 @@ namespace SCFiler2
             string sendToDir = System.Environment.GetFolderPath(Environment.SpecialFolder.SendTo);
 
             // GetFiles lists files only, so subfolders inside SendTo get no entry.
-            string[] sendtoMenuItems = Directory.GetFiles(sendToDir);
+            // Mono has no SendTo folder and reports "": the submenu stays empty.
+            string[] sendtoMenuItems = sendToDir == "" ? new string[0] : Directory.GetFiles(sendToDir);
 
             MenuItem sendtoMenu = new MenuItem("SendTo");
 

@@ -66,34 +66,7 @@ namespace SCFiler2.Operation
             switch (target)
             {
                 case OperationTargetDialog.Target.AnotherView:
-                    // The destination pane must show a real folder. The drive list has an empty
-                    // path.
-                    if (otherFileView.CurrentPath == "")
-                    {
-                        SCFiler2System.ShowTempMessage("反対のビューはドライブ一覧を表示しているのでコピーできません");
-                        return;
-                    }
-                    List<IFilerItem> targetItem = fileView.SelectedFilerItems;
-                    string destinationFolder = otherFileView.CurrentPath;
-                    CopyJob job = new CopyJob(new Folder(destinationFolder), targetItem);
-                    // The job is queued when work may continue during copy, move or delete.
-                    // Otherwise it runs before the views are refreshed.
-                    if (SCFiler2System.Instance.Option.Application.IsAllowOperationWhileCopyMoveDel)
-                    {
-                        JobManager.Instance.AddJob(job);
-                    }
-                    else
-                    {
-                        JobManager.Instance.ExecuteJobNow(job);
-                    }
-                    ViewInterfaces.CheckUpdateAllView();
-                    fileView.UpdateView();
-                    otherFileView.UpdateView();
-                    // Both panes may have changed, so both leave select mode and view mode.
-                    fileView.SelectMode = SelectMode.Normal;
-                    otherFileView.SelectMode = SelectMode.Normal;
-                    fileView.ViewMode = ViewMode.Normal;
-                    otherFileView.ViewMode = ViewMode.Normal;
+                    CopyToAnotherView(fileView, otherFileView);
                     break;
                 case OperationTargetDialog.Target.Clipboard:
                     // This only places the items on the clipboard with a copy effect. No copy job
@@ -172,6 +145,41 @@ namespace SCFiler2.Operation
         }
 
         #endregion
+
+        /// <summary>
+        /// Copies the selection of fileView into the folder otherFileView shows, as a CopyJob.
+        /// </summary>
+        internal static void CopyToAnotherView(IFileView fileView, IFileView otherFileView)
+        {
+            // The destination pane must show a real folder. The drive list has an empty
+            // path.
+            if (otherFileView.CurrentPath == "")
+            {
+                SCFiler2System.ShowTempMessage("反対のビューはドライブ一覧を表示しているのでコピーできません");
+                return;
+            }
+            List<IFilerItem> targetItem = fileView.SelectedFilerItems;
+            string destinationFolder = otherFileView.CurrentPath;
+            CopyJob job = new CopyJob(new Folder(destinationFolder), targetItem);
+            // The job is queued when work may continue during copy, move or delete.
+            // Otherwise it runs before the views are refreshed.
+            if (SCFiler2System.Instance.Option.Application.IsAllowOperationWhileCopyMoveDel)
+            {
+                JobManager.Instance.AddJob(job);
+            }
+            else
+            {
+                JobManager.Instance.ExecuteJobNow(job);
+            }
+            ViewInterfaces.CheckUpdateAllView();
+            fileView.UpdateView();
+            otherFileView.UpdateView();
+            // Both panes may have changed, so both leave select mode and view mode.
+            fileView.SelectMode = SelectMode.Normal;
+            otherFileView.SelectMode = SelectMode.Normal;
+            fileView.ViewMode = ViewMode.Normal;
+            otherFileView.ViewMode = ViewMode.Normal;
+        }
 
     }
 }

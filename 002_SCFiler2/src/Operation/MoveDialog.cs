@@ -58,37 +58,7 @@ namespace SCFiler2.Operation
 				switch (target)
 				{
 					case OperationTargetDialog.Target.AnotherView:
-
-						// The other pane's path becomes the destination folder, so it cannot be
-						// the drive list.
-						if (anotherView.CurrentPath == "")
-						{
-							SCFiler2System.ShowTempMessage("反対のビューがドライブ一覧を表示しているのでコマンドを実行できません");
-							return;
-						}
-
-						MoveJob moveJob = new MoveJob(new Folder(anotherView.CurrentPath), fileView.SelectedFilerItems);
-
-						// When the option allows working during copy, move or delete, the move is
-						// queued. Otherwise it runs at once.
-						if (SCFiler2System.Instance.Option.Application.IsAllowOperationWhileCopyMoveDel)
-						{
-							JobManager.Instance.AddJob(moveJob);
-						}
-						else
-						{
-							JobManager.Instance.ExecuteJobNow(moveJob);
-						}
-						// Both panes are refreshed and put back into normal select mode and browse
-						// mode after the move.
-						ViewInterfaces.CheckUpdateAllView();
-						fileView.UpdateView();
-						fileView.SelectMode = SelectMode.Normal;
-						fileView.ViewMode = ViewMode.Normal;
-
-						anotherView.UpdateView();
-						anotherView.SelectMode = SelectMode.Normal;
-						anotherView.ViewMode = ViewMode.Normal;
+						MoveToAnotherView(fileView, anotherView);
 						return;
 
 
@@ -201,6 +171,43 @@ namespace SCFiler2.Operation
 			// Reached only when the first dialog is not confirmed.
 			SCFiler2System.ShowTempMessage("コマンドをキャンセルしました");
 
+		}
+
+		/// <summary>
+		/// Moves the selection of fileView into the folder anotherView shows, as a MoveJob.
+		/// </summary>
+		internal static void MoveToAnotherView(IFileView fileView, IFileView anotherView)
+		{
+			// The other pane's path becomes the destination folder, so it cannot be
+			// the drive list.
+			if (anotherView.CurrentPath == "")
+			{
+				SCFiler2System.ShowTempMessage("反対のビューがドライブ一覧を表示しているのでコマンドを実行できません");
+				return;
+			}
+
+			MoveJob moveJob = new MoveJob(new Folder(anotherView.CurrentPath), fileView.SelectedFilerItems);
+
+			// When the option allows working during copy, move or delete, the move is
+			// queued. Otherwise it runs at once.
+			if (SCFiler2System.Instance.Option.Application.IsAllowOperationWhileCopyMoveDel)
+			{
+				JobManager.Instance.AddJob(moveJob);
+			}
+			else
+			{
+				JobManager.Instance.ExecuteJobNow(moveJob);
+			}
+			// Both panes are refreshed and put back into normal select mode and browse
+			// mode after the move.
+			ViewInterfaces.CheckUpdateAllView();
+			fileView.UpdateView();
+			fileView.SelectMode = SelectMode.Normal;
+			fileView.ViewMode = ViewMode.Normal;
+
+			anotherView.UpdateView();
+			anotherView.SelectMode = SelectMode.Normal;
+			anotherView.ViewMode = ViewMode.Normal;
 		}
 	}
 }

@@ -45,9 +45,9 @@ namespace SCFiler2.Operation
                     List<SCFiler2.ItemInterface.IFilerItem> state = new List<SCFiler2.ItemInterface.IFilerItem>();
                     // Every path on the clipboard becomes an item for the job. The list is built
                     // before the target folder is checked.
-                    foreach ( string file in Clipboard.GetFileDropList() )
+                    foreach ( SCFiler2.ItemInterface.IFilerItem file in ClipboardManager.GetFilesInClipboard() )
                     {
-                        state.Add( FilerItem.CreateItem( file ) );
+                        state.Add( file );
                     }
                     ClipboardManager.EffectType effect = ClipboardManager.GetDropEffect();
                     IFileView targetView = ViewInterfaces.LastFocusedFileView;

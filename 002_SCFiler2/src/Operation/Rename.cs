@@ -1,9 +1,11 @@
-namespace SCFiler2.Action {
+namespace SCFiler2.Operation {
     using System.Collections.Generic;
     using SCFiler2.FileSystem;
     using SCFiler2.Util;
     using SCFiler2;
     using Microsoft.VisualBasic.FileIO;
+    using SCFiler2.CommonDialog;
+    using SCFiler2.ItemInterface;
 
     /// <summary>
     /// Renames the single item selected in the last focused file view. Zero or several selected
@@ -22,43 +24,43 @@ namespace SCFiler2.Action {
             }
         }
 
-        public override void execute() {
+        public override void Execute() {
             MainForm form = MainForm.Instance;
             if(form.FocusedViewType == MainForm.EFocusedViewType.FileView) {
-                FileView view = form.getLastFocusedFileView();
-                List<FilerItem> items = view.SelectedFilerItems;
+                FileView view = form.GetLastFocusedFileView();
+                List<IFilerItem> items = view.SelectedFilerItems;
                 // An empty selection stops here, so items[0] below always exists. Two or more
                 // items fall through to the refusal message.
                 if(items.Count == 0) {
-                    SCFiler2System.showTempMessage("ファイルが選択されていません");
+                    SCFiler2System.ShowTempMessage("ファイルが選択されていません");
                 }else if(items.Count <= 1) {
-                    FilerItem item = items[0];
+                    IFilerItem item = items[0];
 
-                    InputTextForm f = new InputTextForm("名前の変更", item.Info.Name);
+                    InputTextForm f = new InputTextForm("名前の変更", item.Name);
                     f.ShowDialog();
 
                     // Only Cancel aborts. Any other dialog result goes on to rename with whatever
                     // text was entered.
                     if(f.DialogResult == System.Windows.Forms.DialogResult.Cancel) {
-                        SCFiler2System.showTempMessage("キャンセルされました");
+                        SCFiler2System.ShowTempMessage("キャンセルされました");
                         return;
                     }
 
-                    string newname = f.getInputtedText();
+                    string newname = f.GetInputtedText();
                     
                     // The rename calls take a bare new name, not a path. The item keeps its folder
                     // and only its last segment changes.
-                    if(item.Type == FilerItem.ItemType.File) {
-                        FileSystem.RenameFile(item.Info.FullName, newname);
+                    if(item.Type == ItemType.File) {
+                        FileSystem.RenameFile(item.FullName, newname);
                     }else {
-                        FileSystem.RenameDirectory(item.Info.FullName, newname);
+                        FileSystem.RenameDirectory(item.FullName, newname);
                     }
 
-                    SCFiler2System.showTempMessage(item.Info.Name + " を " + newname + "に変更しました");
+                    SCFiler2System.ShowTempMessage(item.Name + " を " + newname + "に変更しました");
                     // Refresh so the list shows the new name.
-                    view.updateView();
+                    view.UpdateView();
                 }else {
-                    SCFiler2System.showTempMessage("複数ファイルが選択されているので名前の変更を実行できません");
+                    SCFiler2System.ShowTempMessage("複数ファイルが選択されているので名前の変更を実行できません");
                 }
             }
         }

@@ -1,4 +1,4 @@
-namespace SCFiler2.Action {
+namespace SCFiler2.Operation {
     using SCFiler2.FileSystem;
     using System.Diagnostics;
 
@@ -18,15 +18,16 @@ namespace SCFiler2.Action {
         /// <summary>
         /// Opens the view's current folder itself, not the selected items.
         /// </summary>
-        public override void execute() {
+        public override void Execute() {
             MainForm form = MainForm.Instance;
             if(form.FocusedViewType == MainForm.EFocusedViewType.FileView) {
-                FileView fv = form.getLastFocusedFileView();
-                // Starting a folder path opens it in the shell's default folder window.
-                Process.Start(fv.CurrentPath);
+                FileView fv = form.GetLastFocusedFileView();
+                // xdg-open shows the folder in the desktop's file manager (Mono's Process.Start of
+                // a folder path throws).
+                Process.Start("xdg-open", "\"" + fv.CurrentPath + "\"");
                 foreach(var h in form.AllHistoryManager) {
                     // Each history manager gets its own freshly created item for the folder.
-                    h.notifyItemExecuted(FilerItem.createItem(fv.CurrentPath));
+                    h.NotifyItemExecuted(FilerItem.CreateItem(fv.CurrentPath));
                 }
             }else {
             

@@ -1,4 +1,4 @@
-namespace SCFiler2.Action {
+namespace SCFiler2.Operation {
     using SCFiler2.FileSystem;
 
     public class setFocusToRightFileView : Action {
@@ -17,7 +17,7 @@ namespace SCFiler2.Action {
         /// <summary>
         /// Moves keyboard focus to the right pane; later actions then use that pane.
         /// </summary>
-        public override void execute() {
+        public override void Execute() {
             MainForm.Instance.RightFileView.Focus();
         }
     }

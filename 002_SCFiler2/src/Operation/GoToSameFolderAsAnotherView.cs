@@ -1,5 +1,5 @@
 using SCFiler2.FileSystem;
-namespace SCFiler2.Action {
+namespace SCFiler2.Operation {
     public class GoToSameFolderAsAnotherView : Action {
         public override string DisplayString {
             get {
@@ -16,12 +16,12 @@ namespace SCFiler2.Action {
         /// <summary>
         /// Points the focused file view at the folder the other view shows.
         /// </summary>
-        public override void execute() {
+        public override void Execute() {
             if(MainForm.Instance.FocusedViewType == MainForm.EFocusedViewType.FileView) {
-                FileView fileview = MainForm.Instance.getLastFocusedFileView();
-                FileView anotherview = MainForm.Instance.getAnotherFileView(fileview);
+                FileView fileview = MainForm.Instance.GetLastFocusedFileView();
+                FileView anotherview = MainForm.Instance.GetAnotherFileView(fileview);
 
-                fileview.setPath(anotherview.CurrentPath);
+                fileview.ChangePath(anotherview.CurrentPath);
             }else {
             
             }

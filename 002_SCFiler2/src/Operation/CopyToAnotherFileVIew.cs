@@ -1,4 +1,4 @@
-namespace SCFiler2.Action {
+namespace SCFiler2.Operation {
     using System.Collections.Generic;
     using SCFiler2.FileSystem;
 
@@ -18,18 +18,22 @@ namespace SCFiler2.Action {
         /// <summary>
         /// Copies the selection into the folder shown by the other file view.
         /// </summary>
-        public override void execute() {
+        public override void Execute() {
             MainForm form = MainForm.Instance;
             if(form.FocusedViewType == MainForm.EFocusedViewType.FileView) {
-                FileView view = form.getLastFocusedFileView();
+                FileView view = form.GetLastFocusedFileView();
                 // The target is always the pane that is not the last focused one.
-                FileView anotherView = form.getAnotherFileView(view);
-                List<FilerItem> items = view.SelectedFilerItems;
-                string path = anotherView.CurrentPath;
-                FilerItem.copy(items, path);
-                
-                // Only the target view is refreshed, since copying leaves the source unchanged.
-                anotherView.updateView();
+                FileView anotherView = form.GetAnotherFileView(view);
+                // As CopyDialog: the drive list has no folder to copy from.
+                if(view.CurrentPath == "") {
+                    SCFiler2System.ShowTempMessage("このコマンドはドライブ一覧を表示しているときは実行できません");
+                    return;
+                }
+                if(view.SelectedFilerItems.Count == 0) {
+                    SCFiler2System.ShowTempMessage("ファイルが選択されていません");
+                    return;
+                }
+                CopyDialog.CopyToAnotherView(view, anotherView);
             
             }else {
            

@@ -1,4 +1,4 @@
-namespace SCFiler2.Action {
+namespace SCFiler2.Operation {
     using SCFiler2;
     using SCFiler2.FileSystem;
 
@@ -19,14 +19,14 @@ namespace SCFiler2.Action {
         /// Checks clipboard state for all views first, then reloads both file views and every
         /// history view.
         /// </summary>
-        public override void execute() {
+        public override void Execute() {
             MainForm form = MainForm.Instance;
-            form.checkUpdateAllView();
-            form.LeftFileView.updateView();
-            form.RightFileView.updateView();
+            form.CheckUpdateAllView();
+            form.LeftFileView.UpdateView();
+            form.RightFileView.UpdateView();
 
             foreach(HistoryView v in form.AllHistoryView) {
-                v.updateView();
+                v.UpdateView();
             }
         }
     }

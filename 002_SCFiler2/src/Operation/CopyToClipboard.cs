@@ -1,6 +1,7 @@
-namespace SCFiler2.Action {
+namespace SCFiler2.Operation {
     using System.Windows.Forms;
     using SCFiler2.FileSystem;
+    using SCFiler2.ItemInterface;
 
     public class CopyToClipboard : Action {
         public override string DisplayString {
@@ -18,19 +19,19 @@ namespace SCFiler2.Action {
         /// <summary>
         /// Places the selected items on the clipboard marked as copy, so a later paste copies them.
         /// </summary>
-        public override void execute() {
+        public override void Execute() {
             MainForm form = MainForm.Instance;
             if(form.FocusedViewType == MainForm.EFocusedViewType.FileView) {
-                FileView view = form.getLastFocusedFileView();
+                FileView view = form.GetLastFocusedFileView();
                 // An empty selection is refused and the clipboard keeps its previous contents.
                 if(view.SelectedFilerItems.Count == 0) {
-                    SCFiler2System.showTempMessage("ファイルが選択されていません");
+                    SCFiler2System.ShowTempMessage("ファイルが選択されていません");
                     return;
                 }
-                ClipboardManager.sendToClipboard(ClipboardManager.EffectType.Copy, view.SelectedFilerItems);
-                SCFiler2System.showTempMessage("選択アイテムをクリップボードにコピーしました");
+                ClipboardManager.SendToClipboard(ClipboardManager.EffectType.Copy, view.SelectedFilerItems);
+                SCFiler2System.ShowTempMessage("選択アイテムをクリップボードにコピーしました");
                 // Lets the views re-read the clipboard state.
-                form.checkUpdateAllView();
+                form.CheckUpdateAllView();
             }else {
 
             }

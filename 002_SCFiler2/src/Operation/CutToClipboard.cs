@@ -1,4 +1,4 @@
-namespace SCFiler2.Action {
+namespace SCFiler2.Operation {
     using System.Windows.Forms;
     using SCFiler2.FileSystem;
 
@@ -18,22 +18,22 @@ namespace SCFiler2.Action {
         /// <summary>
         /// Places the selected items on the clipboard marked as cut, so a later paste moves them.
         /// </summary>
-        public override void execute() {
+        public override void Execute() {
             MainForm form = MainForm.Instance;
             if(form.FocusedViewType == MainForm.EFocusedViewType.FileView) {
-                FileView view = form.getLastFocusedFileView();
+                FileView view = form.GetLastFocusedFileView();
                 // An empty selection is refused before the clipboard is touched, so its previous
                 // contents survive.
                 if(view.SelectedFilerItems.Count == 0) {
-                    SCFiler2System.showTempMessage("ファイルが選択されていません");
+                    SCFiler2System.ShowTempMessage("ファイルが選択されていません");
                     return;
                 }
-                ClipboardManager.sendToClipboard(ClipboardManager.EffectType.Cut, view.SelectedFilerItems);
+                ClipboardManager.SendToClipboard(ClipboardManager.EffectType.Cut, view.SelectedFilerItems);
                 // Lets the views re-read the clipboard state.
-                form.checkUpdateAllView();
-                SCFiler2System.showTempMessage("選択アイテムをクリップボードに切り取りました");
+                form.CheckUpdateAllView();
+                SCFiler2System.ShowTempMessage("選択アイテムをクリップボードに切り取りました");
             }else {
-                SCFiler2System.showTempMessage("FileViewにフォーカスがある状態で実行してください");
+                SCFiler2System.ShowTempMessage("FileViewにフォーカスがある状態で実行してください");
             }
         }
     }
