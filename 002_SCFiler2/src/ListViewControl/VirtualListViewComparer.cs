@@ -73,7 +73,12 @@ namespace SCFiler2.ListViewControl
 			}
 
 			int result;
-			if( itemX.Type == SCFiler2.ItemInterface.ItemType.Folder )
+			// Drives have no File size or date: they sort by name on every column.
+			if( itemX.Type == SCFiler2.ItemInterface.ItemType.Drive )
+			{
+				result = String.Compare( itemX.Name, itemY.Name );
+			}
+			else if( itemX.Type == SCFiler2.ItemInterface.ItemType.Folder )
 			{
 				switch( column )
 				{
