@@ -1395,7 +1395,7 @@ namespace SCFiler2
 
 		public void Sort(ColumnType columnType , SortOrder order)
 		{
-			virtualListView.Sort(columnType);
+			virtualListView.Sort(columnType, order);
 			listView.Refresh();
 		}
 

@@ -95,6 +95,9 @@ namespace SCFiler2.Tests
 			Assert.Same( banana, view.FocusedItem );
 			view.Sort( FileView.ColumnType.Name );
 			Assert.Equal( "apple,avocado,banana,cherry", Names() );
+			// The Sort dialog's order holds even on the same column.
+			view.Sort( FileView.ColumnType.Name, SortOrder.Ascending );
+			Assert.Equal( "apple,avocado,banana,cherry", Names() );
 		}
 
 		[Fact]

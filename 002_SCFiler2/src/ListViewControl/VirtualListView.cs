@@ -136,6 +136,19 @@ namespace SCFiler2.ListViewControl
 			Sort();
 		}
 
+		/// <summary>
+		/// Sorts by the column in the given order, whatever the last sort was.
+		/// </summary>
+		public void Sort( FileView.ColumnType column, SortOrder order )
+		{
+			comparer.setColumn( (int)column );
+			if( comparer.Order != order )
+			{
+				comparer.setColumn( (int)column );
+			}
+			Sort();
+		}
+
 		private VirtualListViewItem ToItem( ListViewItem item )
 		{
 			return item == null ? null : items[ item.Index ];
