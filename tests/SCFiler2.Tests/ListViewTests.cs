@@ -129,7 +129,13 @@ namespace SCFiler2.Tests
 		{
 			EasySelectListViewController controller = new EasySelectListViewController( null, view );
 			controller.Initialize();
-			Func<Keys, ListViewController.Result> key = k => controller.KeyProcessingBeforeKeyCommand( new KeyEventArgs( k ) );
+			// Each key first passes the ListView's own preprocessing, which on Mono runs before KeyDown.
+			Func<Keys, ListViewController.Result> key = k =>
+			{
+				Message m = Message.Create( listView.Handle, 0x100, (IntPtr)k, IntPtr.Zero );
+				listView.PreProcessControlMessage( ref m );
+				return controller.KeyProcessingBeforeKeyCommand( new KeyEventArgs( k ) );
+			};
 			view.Items[ 0 ].Focused = true;
 
 			Assert.Equal( ListViewController.Result.EventHandled, key( Keys.Space ) );

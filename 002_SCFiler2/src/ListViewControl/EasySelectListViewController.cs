@@ -17,11 +17,22 @@ namespace SCFiler2.ListViewControl
 
 		public override void Initialize()
 		{
+			targetListView.ListView.PreviewKeyDown += listView_PreviewKeyDown;
 			SCFiler2System.ShowTempMessage( "スペースで選択モード: スペースで選択・解除、Escで終了" );
 		}
 
 		public override void Terminate()
 		{
+			targetListView.ListView.PreviewKeyDown -= listView_PreviewKeyDown;
+		}
+
+		// Mono's ListView moves and selects on these keys before KeyDown unless they are input keys here.
+		private void listView_PreviewKeyDown( object sender, PreviewKeyDownEventArgs e )
+		{
+			if( e.KeyData == Keys.Space || e.KeyData == Keys.Up || e.KeyData == Keys.Down )
+			{
+				e.IsInputKey = true;
+			}
 		}
 
 		public override SCFiler2.ViewInterface.SelectMode Type
