@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using SCFiler2.FileSystem;
 using SCFiler2.ListViewControl;
+using SCFiler2.UtilityInterface;
 using Xunit;
 
 namespace SCFiler2.Tests
@@ -122,6 +123,29 @@ namespace SCFiler2.Tests
 			Assert.Equal( ListViewController.Result.EventNotHandled, key( Keys.Down ) );
 			Assert.Equal( ListViewController.Result.EventHandled, key( Keys.Escape ) );
 			Assert.Equal( ListViewController.Result.EventNotHandled, key( Keys.B ) );
+		}
+
+		[Fact]
+		public void MigemoSearchFindsJapaneseNameByRomaji()
+		{
+			view.Items.Add( new VirtualListViewItem( new Folder( Directory.CreateDirectory( Path.Combine( dir, "日本語メモ" ) ).FullName ) ) );
+			string cwd = Directory.GetCurrentDirectory();
+			Directory.SetCurrentDirectory( "/usr/share/cmigemo/utf-8" );
+			try
+			{
+				Assert.True( MigemoImpl.Instance.Enabled );
+			}
+			finally
+			{
+				Directory.SetCurrentDirectory( cwd );
+			}
+			NormalListViewController controller = new NormalListViewController( null, view );
+			controller.AddSearchMode( ItemSearcher.SearchType.Migemo );
+			foreach( Keys k in new[] { Keys.N, Keys.I, Keys.H, Keys.O, Keys.N } )
+			{
+				Assert.Equal( ListViewController.Result.EventHandled, controller.KeyProcessingBeforeKeyCommand( new KeyEventArgs( k ) ) );
+			}
+			Assert.Equal( "日本語メモ", view.FocusedItem.Text );
 		}
 
 		[Fact]
