@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using SCFiler2.FileSystem;
 using Xunit;
@@ -130,6 +131,37 @@ namespace SCFiler2.Tests
                 RepeatDeleteReadonlyState state = new RepeatDeleteReadonlyState();
                 for (int i = 0; i < 3; i++) Assert.Equal(expected, state.IsDelete(folder));
                 Assert.Equal(1, answerer.Answered);
+            }
+        }
+
+        /// <summary>
+        /// A restart is a second manager built by the constructor the program runs on first use.
+        /// </summary>
+        private static string[] LastJumpFoldersAfterRestart(int count)
+        {
+            JumpFolderManager restarted = (JumpFolderManager)Activator.CreateInstance(typeof(JumpFolderManager), true);
+            return restarted.JumpFolders.Skip(restarted.JumpFolders.Count - count).Select(f => f.Title + "=" + f.Folder.FullName).ToArray();
+        }
+
+        [Fact]
+        public void JumpFoldersPersistInConfigIni()
+        {
+            JumpFolderManager manager = JumpFolderManager.Instance;
+            JumpFolder a = new JumpFolder("a", dir), b = new JumpFolder("b", dir + "/b");
+            try
+            {
+                Assert.True(manager.AddFolder(a));
+                Assert.True(manager.AddFolder(b));
+                Assert.False(manager.AddFolder(new JumpFolder("again", dir)));
+                manager.ItemOrderUp(b);
+                Assert.Equal(new[] { "b=" + dir + "/b", "a=" + dir }, LastJumpFoldersAfterRestart(2));
+                manager.RemoveFolder(a);
+                Assert.Equal(new[] { "b=" + dir + "/b" }, LastJumpFoldersAfterRestart(1));
+            }
+            finally
+            {
+                manager.RemoveFolder(a);
+                manager.RemoveFolder(b);
             }
         }
     }
