@@ -99,7 +99,19 @@ namespace SCFiler2.FileSystem
         {
             ProcessStartInfo startInfo = new ProcessStartInfo(info.FullName);
             startInfo.WorkingDirectory = Path;
-            System.Diagnostics.Process.Start(startInfo);
+            try
+            {
+                System.Diagnostics.Process.Start(startInfo);
+            }
+            catch (System.ComponentModel.Win32Exception) when (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                // Mono (6.6 and later) refuses a document instead of handing it to xdg-open as it
+                // means to (mono/mono#17204), so that is done here.
+                startInfo.FileName = "xdg-open";
+                startInfo.Arguments = "\"" + info.FullName + "\"";
+                startInfo.UseShellExecute = false;
+                System.Diagnostics.Process.Start(startInfo);
+            }
         }
 
         /// <summary>
