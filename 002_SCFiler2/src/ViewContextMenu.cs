@@ -56,7 +56,7 @@ namespace SCFiler2
                 itemList[0].Type == ItemType.Folder)
             {
                 MenuItem openItem = new MenuItem("フォルダを開く", new EventHandler(this.OpenByActiveFileView));
-                openItem.Tag = itemList[0].Path;
+                openItem.Tag = itemList[0].FullName;
                 this.contextMenu.MenuItems.Add(openItem);
             }
 

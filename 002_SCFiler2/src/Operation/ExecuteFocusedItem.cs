@@ -72,6 +72,12 @@ namespace SCFiler2.Operation
                 ViewInterfaces.OtherOfLastFocusedFileView.ViewMode = ViewMode.Normal;
             }
 
+            // 開いたアイテムを全ての履歴に通知する（残すかどうかは各履歴が決める）
+            foreach (HistoryManager history in MainForm.Instance.AllHistoryManager)
+            {
+                history.NotifyItemExecuted(itemTarget);
+            }
+
 
             // Selection mode is reset on every path that gets this far, whatever the item type.
             ViewInterfaces.LastFocusedFileView.SelectMode = SelectMode.Normal;
