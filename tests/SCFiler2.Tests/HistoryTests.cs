@@ -1,0 +1,89 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using SCFiler2.FileSystem;
+using SCFiler2.ItemInterface;
+using Xunit;
+
+namespace SCFiler2.Tests
+{
+    [Collection("UI")]
+    public class HistoryTests : IDisposable
+    {
+        private readonly string dir = Path.Combine(Path.GetTempPath(), "scf2hist" + Guid.NewGuid().ToString("N"));
+        private readonly int savedMax = SCFiler2System.Instance.Option.HistoryView.ItemMaxNum;
+        private readonly HistoryView view = new HistoryView();
+
+        public HistoryTests() { Directory.CreateDirectory(dir); }
+
+        public void Dispose()
+        {
+            SCFiler2System.Instance.Option.HistoryView.ItemMaxNum = savedMax;
+            view.Dispose();
+            Directory.Delete(dir, true);
+        }
+
+        private IFilerItem Folder(string name) { return new Folder(Directory.CreateDirectory(Path.Combine(dir, name)).FullName); }
+
+        private IFilerItem File(string name)
+        {
+            string path = Path.Combine(dir, name);
+            System.IO.File.WriteAllText(path, "");
+            return new FileSystem.File(path);
+        }
+
+        private static string[] Names(List<IFilerItem> items) { return items.Select(i => i.Name).ToArray(); }
+
+        [Fact]
+        public void FolderHistoryKeepsFoldersNewestFirstOnceEachUpToTheLimit()
+        {
+            SCFiler2System.Instance.Option.HistoryView.ItemMaxNum = 3;
+            FolderHistoryManager manager = new FolderHistoryManager(view, "HistoryTests");
+            view.Initialise(manager, "HistoryTests");
+            IFilerItem a = Folder("a");
+            foreach (IFilerItem item in new[] { a, Folder("b"), File("x.txt"), Folder("c"), a, Folder("d") })
+            {
+                manager.NotifyItemExecuted(item);
+            }
+            Assert.Equal(new[] { "d", "a", "c" }, Names(view.Items));
+        }
+
+        [Fact]
+        public void FileHistoryKeepsOnlyFilesWithAListedExtension()
+        {
+            SCFiler2System.Instance.Option.HistoryView.ItemMaxNum = 10;
+            FileHistoryManager manager = new FileHistoryManager(view, "HistoryTests");
+            view.Initialise(manager, "HistoryTests");
+            manager.SetValidExtension(".mp3;.txt");
+            foreach (IFilerItem item in new[] { File("x.txt"), File("y.doc"), Folder("f.txt"), File("noext"), File("z.mp3") })
+            {
+                manager.NotifyItemExecuted(item);
+            }
+            Assert.Equal(new[] { "z.mp3", "x.txt" }, Names(view.Items));
+        }
+
+        [Fact]
+        public void HistoryAndExtensionsSurviveSaveAndLoadWithoutVanishedFiles()
+        {
+            SCFiler2System.Instance.Option.HistoryView.ItemMaxNum = 10;
+            FileHistoryManager saved = new FileHistoryManager(view, "HistoryTests");
+            view.Initialise(saved, "HistoryTests");
+            saved.SetValidExtension(".txt");
+            foreach (string name in new[] { "1.txt", "2.txt", "3.txt", "4.txt" })
+            {
+                saved.NotifyItemExecuted(File(name));
+            }
+            saved.Save();
+            System.IO.File.Delete(Path.Combine(dir, "3.txt"));
+
+            SCFiler2System.Instance.Option.HistoryView.ItemMaxNum = 2;
+            FileHistoryManager loaded = new FileHistoryManager(view, "HistoryTests");
+            view.Initialise(loaded, "HistoryTests");
+            loaded.Load();
+            view.UpdateView();
+            Assert.Equal(".txt", loaded.GetValidExtension());
+            Assert.Equal(new[] { "4.txt", "2.txt" }, Names(view.Items));
+        }
+    }
+}
