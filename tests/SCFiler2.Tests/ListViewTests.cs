@@ -102,6 +102,28 @@ namespace SCFiler2.Tests
 		}
 
 		[Fact]
+		public void DrivesSortOnSizeColumn()
+		{
+			// The drive list (here one drive, twice) sorts by name: drives have no File size.
+			view.Clear();
+			view.Items.Add( new VirtualListViewItem( new Drive( new DriveInfo( "/" ) ) ) );
+			view.Items.Add( new VirtualListViewItem( new Drive( new DriveInfo( "/" ) ) ) );
+			view.Sort( FileView.ColumnType.Size );
+			Assert.Equal( 2, view.Items.Count );
+		}
+
+		[Fact]
+		public void LetterSearchJumpsToFirstItemWithThatLetter()
+		{
+			NormalListViewController controller = new NormalListViewController( null, view );
+			controller.Initialize();
+			view.Items[ 3 ].Selected = true;
+			Assert.Equal( ListViewController.Result.EventHandled, controller.KeyProcessingAfterKeyCommand( new KeyEventArgs( Keys.B ) ) );
+			Assert.Equal( "banana", view.FocusedItem.Text );
+			Assert.Same( view.FocusedItem, view.SelectedItems.Single() );
+		}
+
+		[Fact]
 		public void IncrementalSearchNarrowsAndEscLeaves()
 		{
 			NormalListViewController controller = new NormalListViewController( null, view );
