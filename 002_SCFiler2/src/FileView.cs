@@ -1499,7 +1499,7 @@ namespace SCFiler2
 			}
 
 			// The snapshot holds the items themselves; RestoreSnapshot matches them by FullName.
-			snapshot.FocusedItem = this.virtualListView.FocusedItem.FilerItem ;
+			snapshot.FocusedItem = this.FocusedFilerItem ;
 			snapshot.HaveFocus = listView.Focused;
 		}
 		

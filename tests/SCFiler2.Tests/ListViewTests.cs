@@ -102,9 +102,22 @@ namespace SCFiler2.Tests
 		}
 
 		[Fact]
-		public void DrivesSortOnSizeColumn()
+		public void ItemsWithoutDistinctSizesSortOnSizeColumn()
 		{
-			// The drive list (here one drive, twice) sorts by name: drives have no File size.
+			// Folders and equal-sized files; past 16 items the sort partitions, where a comparer
+			// that never gives 0 throws.
+			for( int i = 0; i < 10; ++i )
+			{
+				view.Items.Add( new VirtualListViewItem( new Folder( Directory.CreateDirectory( Path.Combine( dir, "f" + i ) ).FullName ) ) );
+				string file = Path.Combine( dir, "e" + i + ".txt" );
+				System.IO.File.WriteAllText( file, "" );
+				view.Items.Add( new VirtualListViewItem( new SCFiler2.FileSystem.File( file ) ) );
+			}
+			view.Sort( FileView.ColumnType.Size );
+			Assert.Equal( "f", view.Items[ 13 ].Text.Substring( 0, 1 ) );
+			Assert.Equal( "e", view.Items[ 14 ].Text.Substring( 0, 1 ) );
+
+			// The drive list (here one drive, twice): drives have no File size.
 			view.Clear();
 			view.Items.Add( new VirtualListViewItem( new Drive( new DriveInfo( "/" ) ) ) );
 			view.Items.Add( new VirtualListViewItem( new Drive( new DriveInfo( "/" ) ) ) );
@@ -168,6 +181,36 @@ namespace SCFiler2.Tests
 				Assert.Equal( ListViewController.Result.EventHandled, controller.KeyProcessingBeforeKeyCommand( new KeyEventArgs( k ) ) );
 			}
 			Assert.Equal( "日本語メモ", view.FocusedItem.Text );
+		}
+
+		[Fact]
+		public void SnapshotRestoresPathSelectionAndFocusWithAnEmptyPane()
+		{
+			MainForm form = new MainForm();
+			form.Show();
+			try
+			{
+				FileView left = form.LeftFileView;
+				form.RightFileView.ChangePath( Path.Combine( dir, "cherry" ) );
+				left.ChangePath( dir );
+				ItemInterface.IFilerItem banana = left.Items.Single( i => i.Name == "banana" );
+				left.ClearSelection();
+				left.SetSelection( banana, true );
+				left.SetFocus( banana );
+				// As RecordFileViewSnapshots and RestoreFileViewSnapshots do (ViewInterfaces keeps the
+				// first MainForm of the test run).
+				left.RecordSnapshot();
+				form.RightFileView.RecordSnapshot();
+				left.ChangePath( Path.Combine( dir, "apple" ) );
+				left.RestoreSnapshot();
+				Assert.Equal( dir, left.CurrentPath );
+				Assert.Equal( "banana", left.SelectedFilerItems.Single().Name );
+				Assert.Equal( "banana", left.FocusedFilerItem.Name );
+			}
+			finally
+			{
+				form.Dispose();
+			}
 		}
 
 		[Fact]

@@ -85,13 +85,13 @@ namespace SCFiler2.ListViewControl
 					case FileView.ColumnType.Name:
 						result = String.Compare( itemX.Name, itemY.Name );
 						break;
-					// Folders have no extension or size here, so these columns give -1 for every
-					// pair of folders.
+					// Folders have no extension or size here, so on these columns folders compare
+					// equal.
 					case FileView.ColumnType.Extension:
-						result = -1;
+						result = 0;
 						break;
 					case FileView.ColumnType.Size:
-						result = -1;
+						result = 0;
 						break;
 					case FileView.ColumnType.Date:
 						result = DateTime.Compare( ( (SCFiler2.FileSystem.Folder)itemX ).UpdateDate,
@@ -113,8 +113,7 @@ namespace SCFiler2.ListViewControl
 						result = String.Compare( itemX.Extension, itemY.Extension );
 						break;
 					case FileView.ColumnType.Size:
-						// Equal sizes give -1, never 0.
-						result = ( ( (SCFiler2.FileSystem.File)itemX ).Size > ( (SCFiler2.FileSystem.File)itemY ).Size ) ? 1 : -1;
+						result = ( (SCFiler2.FileSystem.File)itemX ).Size.CompareTo( ( (SCFiler2.FileSystem.File)itemY ).Size );
 						break;
 					case FileView.ColumnType.Date:
 						result = DateTime.Compare( ( (SCFiler2.FileSystem.File)itemX ).UpdateDate,
