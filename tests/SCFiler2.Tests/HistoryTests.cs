@@ -36,6 +36,32 @@ namespace SCFiler2.Tests
         private static string[] Names(List<IFilerItem> items) { return items.Select(i => i.Name).ToArray(); }
 
         [Fact]
+        public void OpenedFolderIsListedInFolderHistoryAndItsEntryOpensItAgain()
+        {
+            IFilerItem a = Folder("a");
+            Folder("b");
+            MainForm form = HistorySupport.ShowMainForm();
+            try
+            {
+                form.NotifyFileViewFocused(form.LeftFileView);
+                form.LeftFileView.ChangePath(dir);  // selects "a", the first item
+                Operation.ActionManager.CreateAction(Operation.ActionManager.ActionID.ExecuteFocusedItem).Execute();
+                HistoryView folders = form.AllHistoryView[0];
+                Assert.Equal(a.FullName, folders.Items[0].FullName);
+
+                form.LeftFileView.ChangePath(dir);
+                form.NotifyHistoryViewFocused(folders);
+                folders.SetSelection(folders.Items[0], true);
+                Operation.ActionManager.CreateAction(Operation.ActionManager.ActionID.ExecuteFocusedItem).Execute();
+                Assert.Equal(a.FullName, form.LeftFileView.CurrentPath);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void FolderHistoryKeepsFoldersNewestFirstOnceEachUpToTheLimit()
         {
             SCFiler2System.Instance.Option.HistoryView.ItemMaxNum = 3;

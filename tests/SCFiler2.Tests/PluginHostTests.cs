@@ -44,17 +44,14 @@ namespace SCFiler2.Tests
         [Fact]
         public void ExamplePluginLoadsAtStartWorksThroughTheHostAndHearsTheClose()
         {
-            MainForm form = new MainForm();
-            form.Show();
-            Application.DoEvents();
+            MainForm form = HistorySupport.ShowMainForm();
 
             // Loaded at start, listed under プラグイン, and subscribed to FileViewPathChanged.
             Client plugin = PluginManager.Instance.Plugins.Single();
             ToolStripMenuItem menu = form.MainMenuStrip.Items.OfType<ToolStripMenuItem>().Single(i => i.Text == "プラグイン(&P)");
             ToolStripItem entry = menu.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == plugin.Name);
 
-            form.RightFileView.Focus();
-            form.LeftFileView.Focus();
+            form.NotifyFileViewFocused(form.LeftFileView);
             form.LeftFileView.ChangePath(dir);
             Assert.Contains("フォルダ移動: " + dir, Find<TextBox>(form, "messageHistoryTextbox").Text);
 

@@ -170,7 +170,7 @@ namespace SCFiler2.CommonDialog
             // last selected path.
             if (listView.SelectedItems.Count > 0)
             {
-                FilePathLabel.Text = ((JumpFolder)listView.SelectedItems[0].Tag).Folder.FullName;
+                FilePathLabel.Text = ((IJumpFolder)listView.SelectedItems[0].Tag).Folder.FullName;
             }
         }
 
