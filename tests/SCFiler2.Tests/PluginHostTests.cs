@@ -14,7 +14,7 @@ namespace SCFiler2.Tests
     {
         private readonly string dir = Path.Combine(Path.GetTempPath(), "scf2host" + Guid.NewGuid().ToString("N"));
         private readonly FieldInfo pluginFolder = typeof(PluginManager).GetField("pluginFolder", BindingFlags.NonPublic | BindingFlags.Instance);
-        private readonly string savedPluginFolder = (string)typeof(PluginManager).GetField("pluginFolder", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(PluginManager.Instance);
+        private readonly string savedPluginFolder;
 
         public PluginHostTests()
         {
@@ -23,8 +23,8 @@ namespace SCFiler2.Tests
             string built = Path.Combine(Path.GetDirectoryName(typeof(PluginHostTests).Assembly.Location),
                 "..", "..", "..", "..", "..", "002_SCFiler2", "bin", "Debug", "net48", "Plugins", "SCFiler2.ExamplePlugin.dll");
             Directory.CreateDirectory(Path.Combine(dir, "Plugins"));
-            Directory.CreateDirectory(Path.Combine(dir, "sub"));
             System.IO.File.Copy(built, Path.Combine(dir, "Plugins", "SCFiler2.ExamplePlugin.dll"));
+            savedPluginFolder = (string)pluginFolder.GetValue(PluginManager.Instance);
             pluginFolder.SetValue(PluginManager.Instance, Path.Combine(dir, "Plugins"));
         }
 
