@@ -14,7 +14,7 @@ namespace SCFiler2.Tests
     {
         private readonly string dir = Path.Combine(Path.GetTempPath(), "scf2host" + Guid.NewGuid().ToString("N"));
         private readonly FieldInfo pluginFolder = typeof(PluginManager).GetField("pluginFolder", BindingFlags.NonPublic | BindingFlags.Instance);
-        private readonly string savedPluginFolder = (string)typeof(PluginManager).GetField("pluginFolder", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(PluginManager.Instance);
+        private readonly string savedPluginFolder;
 
         public PluginHostTests()
         {
@@ -23,8 +23,8 @@ namespace SCFiler2.Tests
             string built = Path.Combine(Path.GetDirectoryName(typeof(PluginHostTests).Assembly.Location),
                 "..", "..", "..", "..", "..", "002_SCFiler2", "bin", "Debug", "net48", "Plugins", "SCFiler2.ExamplePlugin.dll");
             Directory.CreateDirectory(Path.Combine(dir, "Plugins"));
-            Directory.CreateDirectory(Path.Combine(dir, "sub"));
             System.IO.File.Copy(built, Path.Combine(dir, "Plugins", "SCFiler2.ExamplePlugin.dll"));
+            savedPluginFolder = (string)pluginFolder.GetValue(PluginManager.Instance);
             pluginFolder.SetValue(PluginManager.Instance, Path.Combine(dir, "Plugins"));
         }
 
@@ -44,17 +44,14 @@ namespace SCFiler2.Tests
         [Fact]
         public void ExamplePluginLoadsAtStartWorksThroughTheHostAndHearsTheClose()
         {
-            MainForm form = new MainForm();
-            form.Show();
-            Application.DoEvents();
+            MainForm form = HistorySupport.ShowMainForm();
 
             // Loaded at start, listed under プラグイン, and subscribed to FileViewPathChanged.
             Client plugin = PluginManager.Instance.Plugins.Single();
             ToolStripMenuItem menu = form.MainMenuStrip.Items.OfType<ToolStripMenuItem>().Single(i => i.Text == "プラグイン(&P)");
             ToolStripItem entry = menu.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == plugin.Name);
 
-            form.RightFileView.Focus();
-            form.LeftFileView.Focus();
+            form.NotifyFileViewFocused(form.LeftFileView);
             form.LeftFileView.ChangePath(dir);
             Assert.Contains("フォルダ移動: " + dir, Find<TextBox>(form, "messageHistoryTextbox").Text);
 
