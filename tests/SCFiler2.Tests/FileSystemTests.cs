@@ -1,6 +1,8 @@
 using System;
 using System.IO;
+using System.Collections.Generic;
 using System.Linq;
+using SCFiler2.ItemInterface;
 using System.Windows.Forms;
 using SCFiler2.FileSystem;
 using Xunit;
@@ -162,6 +164,52 @@ namespace SCFiler2.Tests
             {
                 manager.RemoveFolder(a);
                 manager.RemoveFolder(b);
+            }
+        }
+
+        /// <summary>
+        /// Runs the job as the delete commands do by default: a progress dialog over the shown main
+        /// form, the worker's messages passed through this thread's loop until the dialog closes.
+        /// </summary>
+        private static void RunOverMainForm(Job job)
+        {
+            MainForm form = HistorySupport.ShowMainForm();
+            try
+            {
+                bool finished = false;
+                job.Finish += delegate { finished = true; };
+                job.Execute();
+                while (!finished || Application.OpenForms.OfType<OperationProcessDialog>().Any())
+                {
+                    Application.DoEvents();
+                }
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void DeleteJobDeletesForGoodOrMovesToTheTrash()
+        {
+            string name = "recycled" + Guid.NewGuid().ToString("N") + ".txt";
+            string trash = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".local/share/Trash");
+            Directory.CreateDirectory(dir + "/sub");
+            foreach (string file in new[] { "/a.txt", "/sub/b.txt", "/" + name }) System.IO.File.WriteAllText(dir + file, "x");
+            try
+            {
+                RunOverMainForm(new DeleteJob(new List<IFilerItem> { new SCFiler2.FileSystem.File(dir + "/a.txt"), new Folder(dir + "/sub") }, false));
+                Assert.False(System.IO.File.Exists(dir + "/a.txt") || Directory.Exists(dir + "/sub"));
+
+                RunOverMainForm(new DeleteJob(new List<IFilerItem> { new SCFiler2.FileSystem.File(dir + "/" + name) }, true));
+                Assert.False(System.IO.File.Exists(dir + "/" + name));
+                Assert.True(System.IO.File.Exists(trash + "/files/" + name));
+            }
+            finally
+            {
+                System.IO.File.Delete(trash + "/files/" + name);
+                System.IO.File.Delete(trash + "/info/" + name + ".trashinfo");
             }
         }
     }
