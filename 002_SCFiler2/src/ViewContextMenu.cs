@@ -56,7 +56,7 @@ namespace SCFiler2
                 itemList[0].Type == ItemType.Folder)
             {
                 MenuItem openItem = new MenuItem("フォルダを開く", new EventHandler(this.OpenByActiveFileView));
-                openItem.Tag = itemList[0].Path;
+                openItem.Tag = itemList[0].FullName;
                 this.contextMenu.MenuItems.Add(openItem);
             }
 
@@ -81,7 +81,8 @@ namespace SCFiler2
             string sendToDir = System.Environment.GetFolderPath(Environment.SpecialFolder.SendTo);
 
             // GetFiles lists files only, so subfolders inside SendTo get no entry.
-            string[] sendtoMenuItems = Directory.GetFiles(sendToDir);
+            // Mono has no SendTo folder and reports "": the submenu stays empty.
+            string[] sendtoMenuItems = sendToDir == "" ? new string[0] : Directory.GetFiles(sendToDir);
 
             MenuItem sendtoMenu = new MenuItem("SendTo");
 
