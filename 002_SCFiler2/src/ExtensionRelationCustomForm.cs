@@ -55,8 +55,9 @@ namespace SCFiler2
             if (InputItem == null)
             {
                 MessageBox.Show("正しい正規表現と外部ツールを指定してください");
-                this.DialogResult = DialogResult.None;
+                return;
             }
+            this.DialogResult = DialogResult.OK;
         }
 
         #region Windows フォーム デザイナで生成されたコード
@@ -103,7 +104,6 @@ namespace SCFiler2
             // 
             // ok_button
             // 
-            this.ok_button.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.ok_button.Location = new System.Drawing.Point(251, 71);
             this.ok_button.Name = "ok_button";
             this.ok_button.Size = new System.Drawing.Size(82, 23);
