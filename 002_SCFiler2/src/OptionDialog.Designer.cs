@@ -944,6 +944,7 @@ namespace SCFiler2
             this.newKeyForPluginTextBox.TabIndex = 2;
             this.newKeyForPluginTextBox.TextChanged += new System.EventHandler(this.newKeyForPluginTextBox_TextChanged);
             this.newKeyForPluginTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.newKeyForPluginTextBox_KeyDown);
+            this.newKeyForPluginTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.newKey_KeyPress);
             // 
             // AssignKeyToPluginButton
             // 
