@@ -296,6 +296,10 @@ namespace SCFiler2
             // The file views are initialized last, after options, plugins and toolbars are ready.
             leftFileView.Initialize("LeftFileView");
             rightFileView.Initialize("RightFileView");
+
+            // Mono's tab-order selection stops at the split containers, so the left pane is made
+            // the active control here, as Windows does by tab order.
+            this.ActiveControl = leftFileView;
         }
 
         /// <summary>
