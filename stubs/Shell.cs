@@ -1,8 +1,8 @@
 // Stand-in for the Windows shell (shell32) that ShellContextMenu/ShellContextMenu.cs calls through
 // namespace Plugin. Its file operation copies, moves, renames and deletes; a delete that allows undo
 // moves the items to the desktop's trash with `gio trash` (Debian's libglib2.0-bin) and never deletes
-// them for good. Its context menu offers the files' default verb, opening them as Process.Start does
-// (xdg-open). Paths may join folders with '\\', as on Windows.
+// them for good. Its context menu offers the files' default verb, opening them with xdg-open.
+// Paths may join folders with '\\', as on Windows.
 using System;
 using System.Diagnostics;
 using System.Drawing;
@@ -174,16 +174,35 @@ namespace Plugin
 		/// </summary>
 		public static bool ShellExecuteEx(ref ShellExecuteInfo info)
 		{
-			ProcessStartInfo start = new ProcessStartInfo(UnixPath(info.File), info.Parameters);
-			start.WorkingDirectory = UnixPath(info.Directory);
 			try
 			{
-				Process.Start(start);
+				Open(UnixPath(info.File), info.Parameters, UnixPath(info.Directory));
 				return true;
 			}
 			catch (Exception)
 			{
 				return false;
+			}
+		}
+
+		/// <summary>
+		/// Runs a program, or opens a document or folder with its associated program through xdg-open:
+		/// Mono 6.8's Process.Start refuses documents and folders instead of handing them on.
+		/// </summary>
+		private static void Open(string file, string parameters, string directory)
+		{
+			ProcessStartInfo start = new ProcessStartInfo(file, parameters);
+			start.WorkingDirectory = directory;
+			try
+			{
+				Process.Start(start);
+			}
+			catch (System.ComponentModel.Win32Exception)
+			{
+				start.FileName = "xdg-open";
+				start.Arguments = "\"" + file + "\"";
+				start.UseShellExecute = false;
+				Process.Start(start);
 			}
 		}
 
@@ -347,7 +366,7 @@ namespace Plugin
 			}
 
 			/// <summary>
-			/// Offset 0, the default verb, opens each file as Process.Start does.
+			/// Offset 0, the default verb, opens each file with its associated program.
 			/// </summary>
 			private static int InvokeCommand(IntPtr self, ref InvokeCommandInfo info)
 			{
@@ -356,7 +375,7 @@ namespace Plugin
 				try
 				{
 					foreach (string file in StateOf(self).Files)
-						Process.Start(file);
+						Open(file, null, null);
 					return 0;
 				}
 				catch (Exception e)

@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using SCFiler2.ItemInterface;
 using SCFiler2.Util;
@@ -97,21 +96,7 @@ namespace SCFiler2.FileSystem
         /// </summary>
         public void Execute()
         {
-            ProcessStartInfo startInfo = new ProcessStartInfo(info.FullName);
-            startInfo.WorkingDirectory = Path;
-            try
-            {
-                System.Diagnostics.Process.Start(startInfo);
-            }
-            catch (System.ComponentModel.Win32Exception) when (Environment.OSVersion.Platform == PlatformID.Unix)
-            {
-                // Mono (6.6 and later) refuses a document instead of handing it to xdg-open as it
-                // means to (mono/mono#17204), so that is done here.
-                startInfo.FileName = "xdg-open";
-                startInfo.Arguments = "\"" + info.FullName + "\"";
-                startInfo.UseShellExecute = false;
-                System.Diagnostics.Process.Start(startInfo);
-            }
+            ShellContextMenu.FileOperation.Execute(null, info.FullName, null, Path);
         }
 
         /// <summary>
