@@ -142,8 +142,7 @@ namespace SCFiler2.CommonDialog
             {
                 return;
             }
-            // The Tag must be a JumpFolder itself, not only an IJumpFolder, or this cast throws.
-            manager.ItemOrderUp((JumpFolder)listView.SelectedItems[0].Tag);
+            manager.ItemOrderUp((IJumpFolder)listView.SelectedItems[0].Tag);
             UpdateJumpFolderList();
         }
 
@@ -157,7 +156,7 @@ namespace SCFiler2.CommonDialog
             {
                 return;
             }
-            manager.ItemOrderDown((JumpFolder)listView.SelectedItems[0].Tag);
+            manager.ItemOrderDown((IJumpFolder)listView.SelectedItems[0].Tag);
             UpdateJumpFolderList();
         }
 

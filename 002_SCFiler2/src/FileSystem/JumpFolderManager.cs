@@ -31,7 +31,7 @@ namespace SCFiler2.FileSystem
         }
 
         /// <summary>
-        /// The list itself, not a copy. Every entry is a JumpFolder.
+        /// The list itself, not a copy: plug-ins change it through IUserSettings.
         /// </summary>
         public List<IJumpFolder> JumpFolders
         {
@@ -64,7 +64,7 @@ namespace SCFiler2.FileSystem
         /// <summary>
         /// ひとつ上へ移動する。先頭なら何もしない。
         /// </summary>
-        public void ItemOrderUp(JumpFolder folder)
+        public void ItemOrderUp(IJumpFolder folder)
         {
             int i = jumpFolders.IndexOf(folder);
             if (i > 0)
@@ -76,7 +76,7 @@ namespace SCFiler2.FileSystem
         /// <summary>
         /// ひとつ下へ移動する。末尾なら何もしない。
         /// </summary>
-        public void ItemOrderDown(JumpFolder folder)
+        public void ItemOrderDown(IJumpFolder folder)
         {
             int i = jumpFolders.IndexOf(folder);
             if (i >= 0 && i < jumpFolders.Count - 1)
