@@ -32,9 +32,9 @@ namespace SCFiler2
         #region イベントハンドラ
         private void urlLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            // Starts the link text as a process, which on .NET Framework hands it to the shell's
-            // default handler for the link.
-            Process.Start(urlLabel.Text);
+            // xdg-open hands the link to the desktop's default handler (Mono's Process.Start of a
+            // URL throws).
+            Process.Start("xdg-open", urlLabel.Text);
         }
 
         private void appName_Click(object sender, EventArgs e)
