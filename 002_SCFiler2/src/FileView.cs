@@ -1395,7 +1395,7 @@ namespace SCFiler2
 
 		public void Sort(ColumnType columnType , SortOrder order)
 		{
-			virtualListView.Sort(columnType);
+			virtualListView.Sort(columnType, order);
 			listView.Refresh();
 		}
 
@@ -1499,7 +1499,7 @@ namespace SCFiler2
 			}
 
 			// The snapshot holds the items themselves; RestoreSnapshot matches them by FullName.
-			snapshot.FocusedItem = this.virtualListView.FocusedItem.FilerItem ;
+			snapshot.FocusedItem = this.FocusedFilerItem ;
 			snapshot.HaveFocus = listView.Focused;
 		}
 		
