@@ -22,9 +22,8 @@ namespace SCFiler2.Operation {
             MainForm form = MainForm.Instance;
             if(form.FocusedViewType == MainForm.EFocusedViewType.FileView) {
                 FileView fv = form.GetLastFocusedFileView();
-                // xdg-open shows the folder in the desktop's file manager (Mono's Process.Start of
-                // a folder path throws).
-                Process.Start("xdg-open", "\"" + fv.CurrentPath + "\"");
+                // Opening a folder path through the shell shows it in the default folder window.
+                ShellContextMenu.FileOperation.Execute(null, fv.CurrentPath);
                 foreach(var h in form.AllHistoryManager) {
                     // Each history manager gets its own freshly created item for the folder.
                     h.NotifyItemExecuted(FilerItem.CreateItem(fv.CurrentPath));
