@@ -749,11 +749,12 @@ namespace SCFiler2
         }
 
         /// <summary>
-        /// Restores the window from the tray. Both the taskbar entry and the Normal state are set,
-        /// then the tray icon is hidden.
+        /// Restores the window from the tray. The window is shown again (MinimizeApplication hides
+        /// it), both the taskbar entry and the Normal state are set, then the tray icon is hidden.
         /// </summary>
         private void notifyIcon_MouseClick(object sender, MouseEventArgs e)
         {
+            this.Show();
             this.ShowInTaskbar = true;
             this.WindowState = FormWindowState.Normal;
             notifyIcon.Visible = false;

@@ -1,6 +1,14 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using File = System.IO.File;
+using System.Linq;
+using System.Windows.Forms;
+using SCFiler2.CommonDialog;
+using SCFiler2.FileSystem;
+using SCFiler2.ItemInterface;
 using SCFiler2.Operation;
+using SCFiler2.ViewInterface;
 using Xunit;
 using ActionID = SCFiler2.Operation.ActionManager.ActionID;
 
@@ -34,6 +42,242 @@ namespace SCFiler2.Tests
                 ExecuteExternalTool tool = (ExecuteExternalTool)ActionManager.CreateAction(ActionID.ExecuteExternalTool1 + (n - 1));
                 Assert.Equal(n, tool.Index);
             }
+        }
+    }
+
+    /// <summary>
+    /// Each family of commands run as the menus, keys and toolbar run them, through
+    /// ActionManager.CreateAction(id).Execute(), on a shown main form over files in a temporary
+    /// folder: L (a.txt, b.txt, sub/c.txt) in the left pane, the empty R in the right one.
+    /// </summary>
+    [Collection("UI")]
+    public class CommandUITests : IDisposable
+    {
+        private readonly string dir = Path.Combine(Path.GetTempPath(), "scf2cmd" + Guid.NewGuid().ToString("N"));
+        private readonly string left, right;
+        private readonly MainForm form;
+
+        public CommandUITests()
+        {
+            left = Directory.CreateDirectory(dir + "/L/sub").Parent.FullName;
+            right = Directory.CreateDirectory(dir + "/R").FullName;
+            File.WriteAllText(left + "/a.txt", "A");
+            File.WriteAllText(left + "/b.txt", "B");
+            File.WriteAllText(left + "/sub/c.txt", "C");
+            form = HistorySupport.ShowMainForm();
+            form.RightFileView.ChangePath(right);
+            Focus(form.LeftFileView, left);
+        }
+
+        public void Dispose()
+        {
+            if (!form.IsDisposed) form.Close();
+            Clipboard.Clear();
+            Directory.Delete(dir, true);
+        }
+
+        private void Focus(FileView view, string path)
+        {
+            form.NotifyFileViewFocused(view);
+            view.ChangePath(path);
+        }
+
+        private static void Select(FileView view, string name)
+        {
+            view.ClearSelection();
+            view.SetSelection(view.Items.Single(i => i.Name == name), true);
+        }
+
+        /// <summary>Runs the command and waits until the copy or move job it started is over.</summary>
+        private static void Run(ActionID id)
+        {
+            ActionManager.CreateAction(id).Execute();
+            while (JobManager.Instance.HasActiveJob || Application.OpenForms.OfType<OperationProcessDialog>().Any())
+            {
+                Application.DoEvents();
+            }
+        }
+
+        /// <summary>Runs the command while a timer calls answer on the dialog of type T it opens.</summary>
+        private static void Run<T>(ActionID id, Action<T> answer) where T : Form
+        {
+            using (Timer timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += delegate
+                {
+                    T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                    if (dialog != null) answer(dialog);
+                };
+                timer.Start();
+                Run(id);
+            }
+        }
+
+        private static C Child<C>(Control parent, string name) where C : Control
+        {
+            return (C)parent.Controls.Find(name, true)[0];
+        }
+
+        private static string[] Listed(FileView view)
+        {
+            return view.Items.Select(i => i.Name).OrderBy(n => n).ToArray();
+        }
+
+        [Fact]
+        public void CopyAndMoveToTheOtherViewRunAsJobsAndShowInThePanes()
+        {
+            Select(form.LeftFileView, "a.txt");
+            Run(ActionID.CopyToAnotherFileView);
+            Select(form.LeftFileView, "b.txt");
+            Run(ActionID.MoveToAnothierFileView);
+            form.RightFileView.UpdateView();
+            Assert.Equal(new[] { "a.txt", "sub" }, Listed(form.LeftFileView));
+            Assert.Equal(new[] { "a.txt", "b.txt" }, Listed(form.RightFileView));
+
+            // The dialog versions take the same path for the "other view" target.
+            Select(form.LeftFileView, "sub");
+            Run<OperationTargetDialog>(ActionID.MoveDialog, d => d.AcceptButton.PerformClick());
+            Assert.Equal("C", File.ReadAllText(right + "/sub/c.txt"));
+            Assert.False(Directory.Exists(left + "/sub"));
+        }
+
+        [Fact]
+        public void ClipboardCommandsCopyCutPasteAndClearThroughTheClipboardPane()
+        {
+            Control pane = Child<Control>(form, "clipboardView");
+            Select(form.LeftFileView, "a.txt");
+            Run(ActionID.CopyToClipboard);
+            Assert.True(pane.Visible);
+            Assert.Equal("a.txt", Child<ListView>(pane, "itemList").Items[0].Text);
+
+            Focus(form.RightFileView, right);
+            Run(ActionID.PasteClipboard);
+            Assert.Equal("A", File.ReadAllText(right + "/a.txt"));
+            Assert.True(File.Exists(left + "/a.txt"));
+
+            form.RightFileView.UpdateView();
+            Select(form.RightFileView, "a.txt");
+            Run(ActionID.CutToClipboard);
+            Focus(form.LeftFileView, left + "/sub");
+            Run(ActionID.PasteClipboard);
+            Assert.True(File.Exists(left + "/sub/a.txt"));
+            Assert.False(File.Exists(right + "/a.txt"));
+
+            Select(form.LeftFileView, "c.txt");
+            Run(ActionID.CopyToClipboard);
+            Run(ActionID.ClearClipboard);
+            Assert.False(ClipboardManager.IsConatinFiles());
+            Assert.False(pane.Visible);
+            Assert.True(Child<Control>(form, "fileHistory2").Visible);
+        }
+
+        [Fact]
+        public void DialogCommandsRenameCreateJumpAndSearch()
+        {
+            Select(form.LeftFileView, "a.txt");
+            Run<InputTextForm>(ActionID.Rename, d => { d.Controls.OfType<TextBox>().Single().Text = "x.txt"; d.AcceptButton.PerformClick(); });
+            Run<InputTextForm>(ActionID.CreateFolder, d => { d.Controls.OfType<TextBox>().Single().Text = "new"; d.AcceptButton.PerformClick(); });
+            Assert.Equal(new[] { "b.txt", "new", "sub", "x.txt" }, Listed(form.LeftFileView));
+
+            JumpFolderManager.Instance.AddFolder(new JumpFolder("cmdtest", right));
+            try
+            {
+                Run<JumpFolderDialog>(ActionID.GoToJumpFolder, d =>
+                {
+                    Child<ListView>(d, "listView").Items.Cast<ListViewItem>().Single(i => ((IJumpFolder)i.Tag).Title == "cmdtest").Selected = true;
+                    d.AcceptButton.PerformClick();
+                });
+                Assert.Equal(right, form.LeftFileView.CurrentPath);
+            }
+            finally
+            {
+                JumpFolderManager.Instance.RemoveFolder(JumpFolderManager.Instance.JumpFolders.Single(j => j.Title == "cmdtest"));
+            }
+
+            // A file found under the folder opens its own folder with the file selected.
+            Focus(form.LeftFileView, left);
+            Run<FileSearchForm>(ActionID.FileSearch, d =>
+            {
+                ListView found = Child<ListView>(d, "foundItemList");
+                if (found.Items.Count == 0 || found.Items[0].Tag == null)
+                {
+                    Child<TextBox>(d, "searchStringTextbox").Text = "c.txt";
+                    d.Execute();
+                    return;
+                }
+                found.Items[0].Selected = true;
+                Child<Button>(d, "okButton").PerformClick();
+            });
+            Assert.Equal(left + "/sub", form.LeftFileView.CurrentPath);
+            Assert.Equal("c.txt", form.LeftFileView.SelectedFilerItems.Single().Name);
+        }
+
+        [Fact]
+        public void MoveCommandsWalkFoldersAndHistory()
+        {
+            Focus(form.LeftFileView, left + "/sub");
+            Run(ActionID.MoveToParentFolder);
+            Assert.Equal(left, form.LeftFileView.CurrentPath);
+            Run(ActionID.MoveBackword);
+            Assert.Equal(left + "/sub", form.LeftFileView.CurrentPath);
+            Run(ActionID.MoveForword);
+            Assert.Equal(left, form.LeftFileView.CurrentPath);
+            Run(ActionID.GoToSameFolderAsAnotherView);
+            Assert.Equal(right, form.LeftFileView.CurrentPath);
+            Run(ActionID.MoveToDriveRoot);
+            Assert.Equal("/", form.LeftFileView.CurrentPath);
+            Run(ActionID.MoveToDriveCatalogue);
+            Assert.Equal("", form.LeftFileView.CurrentPath);
+        }
+
+        [Fact]
+        public void ViewCommandsSwitchModesSelectionAndSnapshots()
+        {
+            Run(ActionID.PreviewMode);
+            Assert.Equal(ViewMode.PreviewInPreviewMode, form.RightFileView.ViewMode);
+            Run(ActionID.PreviewMode);
+            Run(ActionID.ThumbnailMode);
+            Assert.Equal(ViewMode.Thumbnail, form.LeftFileView.ViewMode);
+            Run(ActionID.ThumbnailMode);
+            Assert.Equal(ViewMode.Normal, form.RightFileView.ViewMode);
+            Assert.Equal(ViewMode.Normal, form.LeftFileView.ViewMode);
+
+            Run(ActionID.SelectAll);
+            Assert.Equal(3, form.LeftFileView.SelectedFilerItems.Count);
+            Run(ActionID.EasySelect);
+            Assert.Equal(SelectMode.Easy, form.LeftFileView.CurrentListViewController.Type);
+            Run(ActionID.SwitchNarrowDownMode);
+            Assert.True(Child<TextBox>(form.LeftFileView, "NarrowDownTextBox").Visible);
+            Run(ActionID.SwitchNarrowDownMode);
+            Assert.False(Child<TextBox>(form.LeftFileView, "NarrowDownTextBox").Visible);
+
+            Run(ActionID.RecordFileViewSnapshots);
+            form.LeftFileView.ChangePath(right);
+            Run(ActionID.RestoreFileViewSnapshots);
+            Assert.Equal(left, form.LeftFileView.CurrentPath);
+
+            File.WriteAllText(left + "/z.a", "Z");
+            Run(ActionID.RefleshAll);
+            Assert.Contains("z.a", Listed(form.LeftFileView));
+            Run<SortDialog>(ActionID.Sort, d => { Child<RadioButton>(d, "extensionRadioButton").Checked = true; d.AcceptButton.PerformClick(); });
+            Assert.Equal("z.a", form.LeftFileView.Items[1].Name);
+        }
+
+        [Fact]
+        public void ApplicationCommandsMinimizeToTheTrayAndExit()
+        {
+            Run(ActionID.MinimizeApplication);
+            Assert.False(form.Visible);
+            Assert.True(form.notifyIcon.Visible);
+            // A click on the tray icon brings the window back.
+            typeof(MainForm).GetMethod("notifyIcon_MouseClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(form, new object[] { null, null });
+            Assert.True(form.Visible);
+            Assert.False(form.notifyIcon.Visible);
+            Assert.Equal(FormWindowState.Normal, form.WindowState);
+
+            Run(ActionID.ExitApplication);
+            Assert.True(form.IsDisposed);
         }
     }
 }

@@ -135,7 +135,9 @@ namespace SCFiler2.FileSystem
 
             set
             {
-                // Setting this writes the attributes to the folder on disk.
+                // Setting this writes the attributes to the folder on disk. Refreshed first: Mono
+                // will not set them while it caches the folder as missing (a folder just created).
+                info.Refresh();
                 info.Attributes = value;
             }
         }

@@ -52,9 +52,10 @@ namespace SCFiler2.Operation
         public override void Execute()
         {
             // While minimized, the window is hidden from the taskbar and the tray icon is shown in
-            // its place.
+            // its place. It is hidden rather than taken off the taskbar: on Mono a ShowInTaskbar
+            // change recreates the window, which then cannot be restored.
             MainForm.Instance.WindowState = FormWindowState.Minimized;
-            MainForm.Instance.ShowInTaskbar = false;
+            MainForm.Instance.Hide();
             MainForm.Instance.notifyIcon.Visible = true;
         }
 
