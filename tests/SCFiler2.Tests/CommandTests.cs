@@ -130,6 +130,8 @@ namespace SCFiler2.Tests
             Run(ActionID.CopyToAnotherFileView);
             Select(form.LeftFileView, "b.txt");
             Run(ActionID.MoveToAnothierFileView);
+            // A pane may be redrawn before the job ends: both are listed afresh.
+            form.LeftFileView.UpdateView();
             form.RightFileView.UpdateView();
             Assert.Equal(new[] { "a.txt", "sub" }, Listed(form.LeftFileView));
             Assert.Equal(new[] { "a.txt", "b.txt" }, Listed(form.RightFileView));
@@ -278,6 +280,10 @@ namespace SCFiler2.Tests
 
             Run(ActionID.ExitApplication);
             Assert.True(form.IsDisposed);
+            // Closing keeps the layout and each pane's folder in config.ini.
+            string config = File.ReadAllText(TestConfig.ConfigFile);
+            Assert.Contains("[Location]", config);
+            Assert.Contains("LastPath=" + left, config);
         }
     }
 }

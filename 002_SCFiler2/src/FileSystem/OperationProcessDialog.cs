@@ -118,16 +118,16 @@ namespace SCFiler2.FileSystem
         {
             this.operationProcessMethod = operationMethod;
             this.cancelProcessMethod = cancelMethod;
-            // The thread starts before the form is shown.
+            // Owning the dialog keeps it above the main form. Show is modeless, so this returns at
+            // once while the thread runs. The form is shown before the thread starts, so the
+            // thread's messages and its close always go through Invoke to a window that exists.
+            MainForm.Instance.AddOwnedForm(this);
+            Show();
             if (operationProcessMethod != null)
             {
                 processThread = new Thread(new ThreadStart(StartProcess));
                 processThread.Start();
             }
-            // Owning the dialog keeps it above the main form. Show is modeless, so this returns at
-            // once while the thread runs.
-            MainForm.Instance.AddOwnedForm(this);
-            Show();
             return this.processThread;
         }
 
