@@ -302,7 +302,8 @@ namespace SCFiler2
             this.SuspendLayout();
 
             // 検索ワードを含まないファイルを削除する
-            foreach (ListViewItem item in foundItemList.Items)
+            // A copy of the rows is walked, so removing one does not skip the next.
+            foreach (ListViewItem item in new System.Collections.ArrayList(foundItemList.Items))
             {
                 FilerItem baseItem = (FilerItem)item.Tag;
                 // Rows with a null Tag, such as the "not found" row, are never filtered out.

@@ -388,8 +388,10 @@ namespace SCFiler2
 			int height = SCFiler2System.Instance.Option.FileView.ThumbnailHeight;
 
 			listView.View = View.LargeIcon;
-			listView.LargeImageList = new ImageList();
-			listView.LargeImageList.ImageSize = new Size(width,height);
+			// The size is set before the list is assigned: Mono lays the items out on assignment.
+			ImageList thumbnailList = new ImageList();
+			thumbnailList.ImageSize = new Size(width,height);
+			listView.LargeImageList = thumbnailList;
 
 
 			// サムネイルが無い場合は大きいフォルダアイコンを表示する。
@@ -1416,7 +1418,18 @@ namespace SCFiler2
 
 		private void listView_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-			
+			// Mono's ListView never sends the notification CustomListView reads, and moves the focus
+			// by key only after this event: the focus change is raised once the event is handled.
+			if(IsHandleCreated)
+			{
+				BeginInvoke(new MethodInvoker(delegate
+				{
+					if(listView.FocusedItem != null)
+					{
+						focusChangedEvent(listView.FocusedItem.Index);
+					}
+				}));
+			}
 		}
 
 
@@ -1538,7 +1551,7 @@ namespace SCFiler2
 				
 				if(!isFound)
 				{
-					SCFiler2System.ShowHistoryMessage("アイテムの状態を復元しようとしましたが、"+selectedItem+"は見つかりませんでした");
+					SCFiler2System.ShowHistoryMessage("アイテムの状態を復元しようとしましたが、"+selectedItem.Name+"は見つかりませんでした");
 				}
 			}
 

@@ -110,7 +110,7 @@ namespace SCFiler2.FileSystem
 		}
 
 		/// <summary>
-		/// True only when a job is running and nothing is queued.
+		/// True while a job is running, whether or not others are queued.
 		/// </summary>
 		public bool HasActiveJob
 		{
@@ -118,7 +118,7 @@ namespace SCFiler2.FileSystem
 			{
 				lock( this )
 				{
-					if( currentJob == null || jobList.Count > 0 )
+					if( currentJob == null )
 					{
 						return false;
 					}

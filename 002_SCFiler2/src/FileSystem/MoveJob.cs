@@ -154,7 +154,11 @@ namespace SCFiler2.FileSystem
                 this.MoveFolder(targetDirectory, subfolder);
             }
 
-            // 移動元フォルダを削除する
+            // 移動元フォルダを削除する。断った・失敗した・中断で残ったアイテムがあればそのまま残す
+            if (Directory.GetFileSystemEntries(sourceFolder.FullName).Length > 0)
+            {
+                return false;
+            }
             Directory.Delete(sourceFolder.FullName);
 
             // 中断されずに終了したらtrueを返す

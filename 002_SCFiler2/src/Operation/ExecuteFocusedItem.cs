@@ -41,6 +41,8 @@ namespace SCFiler2.Operation
             }
 
             IFilerItem itemTarget = itemsTarget[0];
+            // The item answers from what it cached when it was listed.
+            itemTarget.Refresh();
 
             if (itemTarget.Exists == false)
             {

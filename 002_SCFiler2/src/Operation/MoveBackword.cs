@@ -30,11 +30,10 @@ namespace SCFiler2.Operation
             // Does nothing while a history view has focus.
             if (ViewInterfaces.CurrentItemView.Type == ViewType.FileView)
             {
-                IFileView leftView = ViewInterfaces.LeftFileView;
-                // Steps back in the left pane's history, whichever pane has focus.
-                leftView.ChangePathHistoryBackward();
+                IFileView targetView = ViewInterfaces.LastFocusedFileView;
+                targetView.ChangePathHistoryBackward();
                 // Returns the pane to normal selection mode after the move.
-                leftView.SelectMode = SelectMode.Normal;
+                targetView.SelectMode = SelectMode.Normal;
             }
         }
     }
