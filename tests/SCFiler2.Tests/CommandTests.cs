@@ -136,10 +136,27 @@ namespace SCFiler2.Tests
             Assert.Equal(new[] { "a.txt", "sub" }, Listed(form.LeftFileView));
             Assert.Equal(new[] { "a.txt", "b.txt" }, Listed(form.RightFileView));
 
-            // The dialog versions take the same path for the "other view" target.
-            Select(form.LeftFileView, "sub");
-            Run<OperationTargetDialog>(ActionID.MoveDialog, d => d.AcceptButton.PerformClick());
-            Assert.Equal("C", File.ReadAllText(right + "/sub/c.txt"));
+            // The dialog versions take the same path for the "other view" target. A file declined
+            // at the overwrite question stays, and so does its folder, until it is moved too.
+            File.WriteAllText(left + "/sub/d.txt", "D");
+            File.WriteAllText(Directory.CreateDirectory(right + "/sub").FullName + "/c.txt", "R");
+            foreach (string answer in new[] { "NoButton", "YesButton" })
+            {
+                using (Timer overwrite = new Timer { Interval = 50 })
+                {
+                    overwrite.Tick += delegate
+                    {
+                        foreach (IsOverwriteDialog d in Application.OpenForms.OfType<IsOverwriteDialog>().Where(f => f.Visible).ToList())
+                            Child<Button>(d, answer).PerformClick();
+                    };
+                    overwrite.Start();
+                    Select(form.LeftFileView, "sub");
+                    Run<OperationTargetDialog>(ActionID.MoveDialog, d => d.AcceptButton.PerformClick());
+                }
+                Assert.Equal("D", File.ReadAllText(right + "/sub/d.txt"));
+                Assert.Equal(answer == "NoButton" ? "R" : "C", File.ReadAllText(right + "/sub/c.txt"));
+                Assert.Equal(answer == "NoButton", File.Exists(left + "/sub/c.txt"));
+            }
             Assert.False(Directory.Exists(left + "/sub"));
         }
 
@@ -196,20 +213,27 @@ namespace SCFiler2.Tests
                 JumpFolderManager.Instance.RemoveFolder(JumpFolderManager.Instance.JumpFolders.Single(j => j.Title == "cmdtest"));
             }
 
-            // A file found under the folder opens its own folder with the file selected.
+            // The three files found are narrowed down to one, which opens its own folder selected.
             Focus(form.LeftFileView, left);
+            int narrowed = 0;
             Run<FileSearchForm>(ActionID.FileSearch, d =>
             {
                 ListView found = Child<ListView>(d, "foundItemList");
-                if (found.Items.Count == 0 || found.Items[0].Tag == null)
+                TextBox text = Child<TextBox>(d, "searchStringTextbox");
+                if (text.Text != "txt")
                 {
-                    Child<TextBox>(d, "searchStringTextbox").Text = "c.txt";
+                    text.Text = "txt";
                     d.Execute();
                     return;
                 }
+                if (found.Items.Count < 3) return;
+                Child<TextBox>(d, "narrowDownTextBox").Text = "c.";
+                Child<Button>(d, "narrowDownButton").PerformClick();
+                narrowed = found.Items.Count;
                 found.Items[0].Selected = true;
                 Child<Button>(d, "okButton").PerformClick();
             });
+            Assert.Equal(1, narrowed);
             Assert.Equal(left + "/sub", form.LeftFileView.CurrentPath);
             Assert.Equal("c.txt", form.LeftFileView.SelectedFilerItems.Single().Name);
         }
@@ -230,16 +254,39 @@ namespace SCFiler2.Tests
             Assert.Equal("/", form.LeftFileView.CurrentPath);
             Run(ActionID.MoveToDriveCatalogue);
             Assert.Equal("", form.LeftFileView.CurrentPath);
+
+            // Back steps in the focused pane only.
+            Focus(form.RightFileView, left);
+            Run(ActionID.MoveBackword);
+            Assert.Equal(right, form.RightFileView.CurrentPath);
+            Assert.Equal("", form.LeftFileView.CurrentPath);
         }
 
         [Fact]
         public void ViewCommandsSwitchModesSelectionAndSnapshots()
         {
+            // The preview follows the focus as the down key moves it.
+            using (System.Drawing.Bitmap picture = new System.Drawing.Bitmap(8, 8)) picture.Save(left + "/c.png");
+            form.LeftFileView.UpdateView();
             Run(ActionID.PreviewMode);
             Assert.Equal(ViewMode.PreviewInPreviewMode, form.RightFileView.ViewMode);
+            ListView list = Child<ListView>(form.LeftFileView, "listView");
+            Select(form.LeftFileView, "b.txt");
+            form.LeftFileView.SetFocus(form.LeftFileView.SelectedFilerItems[0]);
+            Message down = Message.Create(list.Handle, 0x100, (IntPtr)Keys.Down, IntPtr.Zero);
+            list.PreProcessControlMessage(ref down);
+            Application.DoEvents();
+            Assert.Equal("c.png", form.LeftFileView.FocusedFilerItem.Name);
+            Assert.NotNull(Child<PictureBox>(form.RightFileView, "previewPictureBox").Image);
             Run(ActionID.PreviewMode);
+            File.Delete(left + "/c.png");
+            form.LeftFileView.UpdateView();
+
+            // Thumbnails are laid out at their own size, not over each other.
             Run(ActionID.ThumbnailMode);
             Assert.Equal(ViewMode.Thumbnail, form.LeftFileView.ViewMode);
+            System.Drawing.Rectangle first = list.GetItemRect(0), second = list.GetItemRect(1);
+            Assert.True(Math.Max(second.Left - first.Left, second.Top - first.Top) >= 120);
             Run(ActionID.ThumbnailMode);
             Assert.Equal(ViewMode.Normal, form.RightFileView.ViewMode);
             Assert.Equal(ViewMode.Normal, form.LeftFileView.ViewMode);

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using SCFiler2.FileSystem;
 using SCFiler2.ItemInterface;
 using Xunit;
@@ -54,6 +55,28 @@ namespace SCFiler2.Tests
                 folders.SetSelection(folders.Items[0], true);
                 Operation.ActionManager.CreateAction(Operation.ActionManager.ActionID.ExecuteFocusedItem).Execute();
                 Assert.Equal(a.FullName, form.LeftFileView.CurrentPath);
+
+                // Once the folder is deleted, its entry is reported missing instead of opened.
+                form.LeftFileView.ChangePath(dir);
+                Directory.Delete(a.FullName);
+                form.NotifyHistoryViewFocused(folders);
+                folders.SetSelection(folders.Items[0], true);
+                string reported = "";
+                using (Timer answer = new Timer { Interval = 50 })
+                {
+                    answer.Tick += delegate
+                    {
+                        foreach (CommonDialog.Messagebox box in Application.OpenForms.OfType<CommonDialog.Messagebox>().ToList())
+                        {
+                            reported += string.Join("", box.Controls.Cast<Control>().Select(c => c.Text));
+                            box.Close();
+                        }
+                    };
+                    answer.Start();
+                    Operation.ActionManager.CreateAction(Operation.ActionManager.ActionID.ExecuteFocusedItem).Execute();
+                }
+                Assert.StartsWith("選択されたアイテムが見つかりません", reported);
+                Assert.Equal(dir, form.LeftFileView.CurrentPath);
             }
             finally
             {

@@ -206,6 +206,11 @@ namespace SCFiler2.Tests
 				Assert.Equal( dir, left.CurrentPath );
 				Assert.Equal( "banana", left.SelectedFilerItems.Single().Name );
 				Assert.Equal( "banana", left.FocusedFilerItem.Name );
+
+				// An item gone since the snapshot is named in the message area.
+				Directory.Delete( Path.Combine( dir, "banana" ) );
+				left.RestoreSnapshot();
+				Assert.Contains( "、bananaは見つかりませんでした", form.Controls.Find( "messageHistoryTextbox", true )[ 0 ].Text );
 			}
 			finally
 			{
