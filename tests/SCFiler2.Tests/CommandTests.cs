@@ -142,14 +142,8 @@ namespace SCFiler2.Tests
             File.WriteAllText(Directory.CreateDirectory(right + "/sub").FullName + "/c.txt", "R");
             foreach (string answer in new[] { "NoButton", "YesButton" })
             {
-                using (Timer overwrite = new Timer { Interval = 50 })
+                using (new FileSystemTests.DialogAnswerer<IsOverwriteDialog>(answer))
                 {
-                    overwrite.Tick += delegate
-                    {
-                        foreach (IsOverwriteDialog d in Application.OpenForms.OfType<IsOverwriteDialog>().Where(f => f.Visible).ToList())
-                            Child<Button>(d, answer).PerformClick();
-                    };
-                    overwrite.Start();
                     Select(form.LeftFileView, "sub");
                     Run<OperationTargetDialog>(ActionID.MoveDialog, d => d.AcceptButton.PerformClick());
                 }

@@ -52,7 +52,7 @@ namespace SCFiler2.Tests
         /// Answers every dialog of type T that the code under test opens, with the named button,
         /// from a timer on the test thread, which ticks inside the dialog's modal loop.
         /// </summary>
-        private sealed class DialogAnswerer<T> : IDisposable where T : Form
+        internal sealed class DialogAnswerer<T> : IDisposable where T : Form
         {
             public int Answered;
             private readonly Timer timer = new Timer { Interval = 50 };
