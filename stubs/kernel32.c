@@ -69,15 +69,17 @@ static const char *find(const char *text, const char *sec, const char *key,
 }
 
 /* Copies the entry's value, or the default when it is missing, into buf of size bytes: cut to
-   fit (at a whole UTF-8 character), NUL-terminated. Returns the bytes copied without the NUL. */
+   fit (at a whole UTF-8 character), NUL-terminated. Returns the bytes copied without the NUL, or
+   size - 1 when the value was cut, as Windows does. */
 unsigned int GetPrivateProfileString(const char *sec, const char *key, const char *def,
 	char *buf, unsigned int size, const char *file)
 {
 	char *path, *text = read_file(file, &path);
 	const char *val = def ? def : "", *next, *ins;
-	size_t n = strlen(val);
+	size_t n = strlen(val), whole;
 	if (text)
 		find(text, sec, key, &val, &n, &next, &ins);
+	whole = n;
 	if (n >= size)
 		for (n = size ? size - 1 : 0; n > 0 && (val[n] & 0xC0) == 0x80; n--);
 	if (size) {
@@ -86,7 +88,7 @@ unsigned int GetPrivateProfileString(const char *sec, const char *key, const cha
 	}
 	free(text);
 	free(path);
-	return n;
+	return size && n < whole ? size - 1 : n;
 }
 
 /* Sets the entry, replacing its line, adding it at the end of its section or adding the section at

@@ -24,14 +24,16 @@ namespace SCFiler2
 		{
 			if (m.Msg == 0x204E)
 			{
+				// The header's window handle and sender id are both pointer-sized, so Code follows
+				// them at 2*IntPtr.Size, then the item index, sub item and new state.
 				if (-101
-					== Marshal.ReadInt32(m.LParam, (IntPtr.Size + 4))) //Code
+					== Marshal.ReadInt32(m.LParam, (IntPtr.Size * 2))) //Code
 				{
-					// The index read at IntPtr.Size+8 is passed on only when bit 1 of the value at
-					// IntPtr.Size+16 is set.
-					if ((Marshal.ReadInt32(m.LParam, (IntPtr.Size + 16)) & 1) != 0)
+					// The index read at 2*IntPtr.Size+4 is passed on only when the focused bit (1) of
+					// the new state at 2*IntPtr.Size+12 is set.
+					if ((Marshal.ReadInt32(m.LParam, (IntPtr.Size * 2 + 12)) & 1) != 0)
 					{
-						int selectedIndex = Marshal.ReadInt32(m.LParam, (IntPtr.Size + 8));
+						int selectedIndex = Marshal.ReadInt32(m.LParam, (IntPtr.Size * 2 + 4));
 						if (this.FocusChanged != null)
                         {
                             this.FocusChanged(selectedIndex);

@@ -110,11 +110,12 @@ namespace SCFiler2
             if (this.appPathTextbox.Text != "")
             {
                 ofd.FileName = this.appPathTextbox.Text;
-                ofd.InitialDirectory = this.appPathTextbox.Text;
+                // The dialog starts in the folder that holds the given program.
+                ofd.InitialDirectory = System.IO.Path.GetDirectoryName(this.appPathTextbox.Text);
             }
             else
             {
-                ofd.InitialDirectory = System.Windows.Forms.Application.ExecutablePath;
+                ofd.InitialDirectory = System.Windows.Forms.Application.StartupPath;
             }
             ofd.Multiselect = false;
             // Puts the process current directory back after the dialog closes.
@@ -124,6 +125,7 @@ namespace SCFiler2
             {
                 this.appPathTextbox.Text = ofd.FileName.ToString();
             }
+            ofd.Dispose();
         }
 
         #region Constructor

@@ -64,6 +64,11 @@ namespace SCFiler2
         /// </summary>
         public void Execute()
         {
+            // A search still running is ended first, so its hits do not reach the new list.
+            if (searchThread != null)
+            {
+                searchThread.End();
+            }
             foundItemList.Items.Clear();
             errors.Clear();
             foundItemNum = 0;
@@ -73,8 +78,7 @@ namespace SCFiler2
             // too, so both comparisons ignore case.
             searchThread.SearchString = searchStringTextbox.Text.ToLower();
 
-            // Each run starts a new thread and replaces searchThread without ending the previous
-            // search.
+            // Each run starts a new thread and replaces searchThread.
             thread = new Thread(searchThread.Start);
             // バックグラウンドで優先度低く処理を実行する
             thread.IsBackground = true;
@@ -432,6 +436,7 @@ namespace SCFiler2
                 }
 
                 dialog.ShowDialog();
+                dialog.Dispose();
             }
         }
 

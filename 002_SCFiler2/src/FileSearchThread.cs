@@ -28,6 +28,8 @@ namespace SCFiler2
 		public FileSearchThread( FileSearchForm form )
 		{
 			this.form = form;
+			// Cleared here, not in Start: an End that comes before the thread starts still holds.
+			isRequestEnd = false;
 			printFullNameLabelDelegate = new FileSearchForm.PrintFullNameLabelDelegate( form.PrintFullNameLabel );
 			addFoundItemDelegate = new FileSearchForm.AddFoundItemDelegate( form.AddFoundItem );
 			recordErrorDelegate = new FileSearchForm.RecordErrorDelegate( form.RecordError );
@@ -42,10 +44,10 @@ namespace SCFiler2
 			{
 				return;
 			}
-			isRequestEnd = false;
 			Search( searchPath, searchString );
-			// Invoke needs a window handle, so the end notice is skipped once the form is gone.
-			if( form.IsHandleCreated )
+			// Invoke needs a window handle, so the end notice is skipped once the form is gone,
+			// and End has dropped the delegates, so it is skipped after End too.
+			if( form.IsHandleCreated && !isRequestEnd )
 			{
 				form.Invoke( notifySearchEndDelegate );
 			}
@@ -108,7 +110,7 @@ namespace SCFiler2
 			{
 				// Any failure, such as access denied, abandons the rest of this directory only.
 				// The parent's loop continues because each recursive call catches its own errors.
-				if( form.IsHandleCreated )
+				if( form.IsHandleCreated && !isRequestEnd )
 				{
 					form.Invoke( recordErrorDelegate, searchPath + ":" + e.Message );
 				}
@@ -116,7 +118,7 @@ namespace SCFiler2
 		}
 		private void FoundItem( SCFiler2.FileSystem.FilerItem item )
 		{
-			if( form.IsHandleCreated )
+			if( form.IsHandleCreated && !isRequestEnd )
 			{
 				form.Invoke( addFoundItemDelegate, item );
 			}

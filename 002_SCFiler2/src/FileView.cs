@@ -251,9 +251,10 @@ namespace SCFiler2
 				Graphics modified_graphics = Graphics.FromImage(modified);
 				// The white fill shows in the unused strip, because the scaled image is drawn at
 				// the top-left and not centred.
-				modified_graphics.FillRectangle(new SolidBrush(Color.White),0,0,width,height);
+				modified_graphics.FillRectangle(Brushes.White,0,0,width,height);
 				modified_graphics.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.Bilinear;
 				modified_graphics.DrawImage(source,0,0,newWidth,newHeight);
+				modified_graphics.Dispose();
 				return modified;
 			}
 		}
@@ -267,19 +268,24 @@ namespace SCFiler2
 			// パスの代わりにモードを表示する
 			this.currentPathText.Text = "プレビューモード" ;
 
-			if(targetItem.Type != SCFiler2.ItemInterface.ItemType.File)
+			// With no focused item (an empty folder) there is nothing to show either.
+			if(targetItem == null || targetItem.Type != SCFiler2.ItemInterface.ItemType.File)
 			{
 				// 画像ファイル以外の時は表示内容をカラにする
 				previewPictureBox.Image = null;
+				previewingItem = null;
 				return;
 			}
 				
 			// 同じファイルである場合は何もしない
 			if(this.previewingItem != null && this.previewingItem.FullName == targetItem.FullName)
 				return;
+			// Cleared until this file is shown, so a file that could not be shown is tried again.
+			previewingItem = null;
 			
 			// 表示しようとするファイルと今表示されているファイルが違う場合は描き直す。
-			Bitmap bitmap = susie.GetPicture(targetItem.FullName) ;
+			// A metafile is an Image but not a Bitmap, so the picture is kept as an Image.
+			Image bitmap = susie.GetPicture(targetItem.FullName) ;
 
 			// スージーで表示できなかったものはそのまま表示しようとしてみる。
 			if(bitmap == null)
@@ -296,7 +302,7 @@ namespace SCFiler2
 							// 大文字小文字区別せず
 							if(string.Compare(targetItem.Extension,0,e,1,e.Length,true) == 0)
 							{
-								bitmap = (Bitmap)Image.FromFile( targetItem.FullName ) ;
+								bitmap = Image.FromFile( targetItem.FullName ) ;
 								break;
 							}
 						}
@@ -340,6 +346,9 @@ namespace SCFiler2
 					Graphics graphics = Graphics.FromImage(new_bitmap);
 					graphics.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.Bilinear;
 					graphics.DrawImage(bitmap,0,0,new_width, new_height );
+					// Only the scaled copy is shown: the original is released, with its file.
+					graphics.Dispose();
+					bitmap.Dispose();
 
 					previewPictureBox.Image = new_bitmap ;
 
@@ -413,10 +422,10 @@ namespace SCFiler2
 					case ItemInterface.ItemType.File:
 						// ファイルだったら。
 
-						Bitmap image = null;
+						Image image = null;
 						try
 						{
-							image = (Bitmap)ImageUtil.getImage(viewItem.FilerItem);
+							image = ImageUtil.getImage(viewItem.FilerItem);
 						}
 						catch(System.OutOfMemoryException)
 						{
@@ -532,6 +541,13 @@ namespace SCFiler2
 				SelectMode = SelectMode.Normal;
 
 				SCFiler2System.ShowTempMessage("");
+
+				// Only a folder that opened gets its first item focused: after a failure the
+				// fallback below focuses the folder that could not be opened.
+				if(virtualListView.Items.Count > 0)
+				{
+					SetFocusAndSelected(virtualListView.Items[0].FilerItem.FullName);
+				}
 			}
 			catch(System.IO.IOException)
 			{
@@ -557,14 +573,10 @@ namespace SCFiler2
 
 			}
 
-			if(virtualListView.Items.Count > 0)
-			{
-				SetFocusAndSelected(virtualListView.Items[0].FilerItem.FullName);
-			}
-
 
 
 			// ファイルシステム監視
+			// currentPath is the folder shown, which after a failure is the one fallen back to.
 			if(currentPath == "" || fullName == "")
 			{
 				fileSystemWatcher.EnableRaisingEvents = false;
@@ -572,7 +584,7 @@ namespace SCFiler2
 			else
 			{
 				fileSystemWatcher.EnableRaisingEvents = true;
-				fileSystemWatcher.Path = fullName ;
+				fileSystemWatcher.Path = currentPath ;
 			}
 
 
@@ -670,202 +682,217 @@ namespace SCFiler2
 			SCFiler2System system = SCFiler2System.Instance;
 
 			listView.BeginUpdate();
-
-			this.virtualListView.Clear();
-
-			// An empty currentPath is the drive list. Only drives whose IsReady is true are shown.
-			if(currentPath == "")
+			// Ended in finally, so a folder that cannot be listed leaves the list drawing.
+			try
 			{
-				//　マイコンピュータの下のドライブ一覧を表示する。
+				this.virtualListView.Clear();
 
-				DriveInfo[] drive_info_all = DriveInfo.GetDrives();
+				// An empty currentPath is the drive list. Only drives whose IsReady is true are shown.
+				if(currentPath == "")
+				{
+					//　マイコンピュータの下のドライブ一覧を表示する。
+
+					DriveInfo[] drive_info_all = DriveInfo.GetDrives();
 				
-				foreach(DriveInfo drive_info in drive_info_all)
-				{
-					// 準備ができていないドライブは表示しない。
-					if(drive_info.IsReady)
+					foreach(DriveInfo drive_info in drive_info_all)
 					{
-						Drive drive = new Drive(drive_info);
-						virtualListView.Items.Add( new VirtualListViewItem(drive) );
+						// 準備ができていないドライブは表示しない。
+						if(drive_info.IsReady)
+						{
+							Drive drive = new Drive(drive_info);
+							virtualListView.Items.Add( new VirtualListViewItem(drive) );
+						}
 					}
-				}
 
-				if(virtualListView.Items.Count >0)
+					if(virtualListView.Items.Count >0)
+					{
+						SetFocusAndSelected(virtualListView.Items[0].FilerItem.FullName);
+					}
+
+
+					// パス表示エリアは空白にする。
+					currentPathText.Text = currentPath;
+					// ドライブ情報表示エリアを空白にする。
+					driveInfoLabel.Text = "";
+					folderInfoLabel.Text = "";
+				}
+				else
 				{
-					SetFocusAndSelected(virtualListView.Items[0].FilerItem.FullName);
-				}
+					// 隠しフォルダ数のカウンタ
+					int hiddenFolderCount = 0 ;
 
-
-				// パス表示エリアは空白にする。
-				currentPathText.Text = currentPath;
-				// ドライブ情報表示エリアを空白にする。
-				driveInfoLabel.Text = "";
-				folderInfoLabel.Text = "";
-			}
-			else
-			{
-				// 隠しフォルダ数のカウンタ
-				int hiddenFolderCount = 0 ;
-
-				// 隠しファイル数のカウンタ
-				int hiddenFileCount = 0 ;
+					// 隠しファイル数のカウンタ
+					int hiddenFileCount = 0 ;
 	
-				// カレントパスからフォルダ一覧とファイル一覧を取得する。
+					// カレントパスからフォルダ一覧とファイル一覧を取得する。
 
-				string [] pathes;
+					string [] pathes;
 
-				try
-				{
-					pathes = Directory.GetDirectories(currentPath);
-				}
-				catch(System.IO.DirectoryNotFoundException)
-				{
-					// カレントディレクトリが存在しない場合は
-					SCFiler2System.ShowDialogMessage("現在のディレクトリが見つからなかったのでドライブルートに移動します");
+					try
+					{
+						pathes = Directory.GetDirectories(currentPath);
+					}
+					catch(System.IO.DirectoryNotFoundException)
+					{
+						// カレントディレクトリが存在しない場合は
+						SCFiler2System.ShowDialogMessage("現在のディレクトリが見つからなかったのでドライブルートに移動します");
 					
-					// ドライブルートを取得する
-					string root = System.IO.Directory.GetDirectoryRoot( currentPath) ;
+						// ドライブルートを取得する
+						string root = System.IO.Directory.GetDirectoryRoot( currentPath) ;
 
-					// ドライブルートが無い場合は
-					if(!System.IO.Directory.Exists(root))
-					{
-						// アプリケーション実行フォルダのドライブルートを取得する。
-						root = System.IO.Directory.GetDirectoryRoot(Application.ExecutablePath);
-					}
-
-					// Both paths are set to the root so that a later fallback does not return to
-					// the missing folder.
-					currentPath = root;
-					previousPath = root;
-					
-					// フォルダ一覧を再取得する。
-					pathes = Directory.GetDirectories(currentPath);
-				}
-
-
-				string [] files = Directory.GetFiles(currentPath);
-
-				// 絞りこみ用の文字列
-				string[] narrowDownWords = NarrowDownTextBox.Text.Trim().Split(' ');
-
-
-				foreach(string path in pathes)
-				{
-					Folder folder = new Folder(path);
-
-					// 隠しフォルダ隠し属性を消す必要ない場合は。
-					if(system.Option.FileView.IsHideHiddenFile && (folder.Attributes & System.IO.FileAttributes.Hidden) == System.IO.FileAttributes.Hidden)
-					{
-						// 継続。
-						hiddenFolderCount ++;
-						continue;	
-					}
-					else if(system.Option.FileView.IsHideSystemFile && (folder.Attributes & System.IO.FileAttributes.System) == System.IO.FileAttributes.System)
-					{
-						// 継続。
-						hiddenFolderCount ++;
-						continue;
-					}
-
-
-					// 絞りこみモードだったら
-					if(IsNarrowDownMode)
-					{
-						// エレメントを一つ一つ。
-						// O(nm)...
-						foreach(string narrowDownWord in narrowDownWords)
+						// ドライブルートが無い場合は
+						if(!System.IO.Directory.Exists(root))
 						{
-                            // The match ignores case and can occur anywhere in the name.
-                            if (folder.Name.ToUpper().IndexOf(narrowDownWord.ToUpper()) >= 0)
+							// アプリケーション実行フォルダのドライブルートを取得する。
+							root = System.IO.Directory.GetDirectoryRoot(Application.ExecutablePath);
+						}
+
+						// Both paths are set to the root so that a later fallback does not return to
+						// the missing folder.
+						currentPath = root;
+						previousPath = root;
+					
+						// フォルダ一覧を再取得する。
+						pathes = Directory.GetDirectories(currentPath);
+					}
+
+
+					string [] files = Directory.GetFiles(currentPath);
+
+					// 絞りこみ用の文字列
+					string[] narrowDownWords = NarrowDownTextBox.Text.Trim().Split(' ');
+
+
+					foreach(string path in pathes)
+					{
+						Folder folder = new Folder(path);
+
+						// 隠しフォルダ隠し属性を消す必要ない場合は。
+						if(system.Option.FileView.IsHideHiddenFile && (folder.Attributes & System.IO.FileAttributes.Hidden) == System.IO.FileAttributes.Hidden)
+						{
+							// 継続。
+							hiddenFolderCount ++;
+							continue;	
+						}
+						else if(system.Option.FileView.IsHideSystemFile && (folder.Attributes & System.IO.FileAttributes.System) == System.IO.FileAttributes.System)
+						{
+							// 継続。
+							hiddenFolderCount ++;
+							continue;
+						}
+
+
+						// 絞りこみモードだったら
+						if(IsNarrowDownMode)
+						{
+							// エレメントを一つ一つ。
+							// O(nm)...
+							foreach(string narrowDownWord in narrowDownWords)
 							{
-								virtualListView.Items.Add( new VirtualListViewItem(folder) );
-								break;
+	                            // The match ignores case and can occur anywhere in the name.
+	                            if (folder.Name.ToUpper().IndexOf(narrowDownWord.ToUpper()) >= 0)
+								{
+									virtualListView.Items.Add( new VirtualListViewItem(folder) );
+									break;
+								}
 							}
 						}
-					}
-					// 通常モードだったら
-					else
-					{
-						virtualListView.Items.Add( new VirtualListViewItem(folder) );
-					}
-				}
-
-				// 除外する拡張子を取得する。
-				List<string> extensions = SCFiler2System.Instance.Option.FileView.excludeExtensions;
-
-				foreach(string file in files)
-				{
-					FileSystem.File compressed_file = new FileSystem.File(file);
-
-					// フィルタ条件の拡張子に含まれる場合は表示しないように。
-					if(compressed_file.Extension != "" && extensions.Contains(compressed_file.Extension))
-					{
-						// 継続。
-						hiddenFileCount ++;
-						continue;
-					}
-
-					// 隠しファイルで表示しない設定になっている場合。
-					if(system.Option.FileView.IsHideHiddenFile && (compressed_file.Attributes & System.IO.FileAttributes.Hidden) == System.IO.FileAttributes.Hidden)
-					{
-						// 継続。
-						hiddenFileCount ++;
-						continue;	
-					}
-					else if(system.Option.FileView.IsHideSystemFile && (compressed_file.Attributes & System.IO.FileAttributes.System) == System.IO.FileAttributes.System)
-					{
-						// 継続。
-						hiddenFileCount ++;
-						continue;
-					}
-
-
-					// 絞りこみモードだったら
-					if(IsNarrowDownMode)
-					{
-						// エレメントを一つ一つ。
-						// O(nm)...
-						foreach(string narrowDownWord in narrowDownWords)
+						// 通常モードだったら
+						else
 						{
-                            if (compressed_file.Name.ToUpper().IndexOf(narrowDownWord.ToUpper()) >= 0)
-							{
-								virtualListView.Items.Add( new VirtualListViewItem(compressed_file) );
-								break;
-							}
+							virtualListView.Items.Add( new VirtualListViewItem(folder) );
 						}
 					}
-					// 通常モードだったら
-					else
+
+					// 除外する拡張子を取得する。
+					List<string> extensions = SCFiler2System.Instance.Option.FileView.excludeExtensions;
+
+					foreach(string file in files)
 					{
-						virtualListView.Items.Add( new VirtualListViewItem(compressed_file) );
+						FileSystem.File compressed_file = new FileSystem.File(file);
+
+						// フィルタ条件の拡張子に含まれる場合は表示しないように。
+						if(compressed_file.Extension != "" && extensions.Contains(compressed_file.Extension))
+						{
+							// 継続。
+							hiddenFileCount ++;
+							continue;
+						}
+
+						// 隠しファイルで表示しない設定になっている場合。
+						if(system.Option.FileView.IsHideHiddenFile && (compressed_file.Attributes & System.IO.FileAttributes.Hidden) == System.IO.FileAttributes.Hidden)
+						{
+							// 継続。
+							hiddenFileCount ++;
+							continue;	
+						}
+						else if(system.Option.FileView.IsHideSystemFile && (compressed_file.Attributes & System.IO.FileAttributes.System) == System.IO.FileAttributes.System)
+						{
+							// 継続。
+							hiddenFileCount ++;
+							continue;
+						}
+
+
+						// 絞りこみモードだったら
+						if(IsNarrowDownMode)
+						{
+							// エレメントを一つ一つ。
+							// O(nm)...
+							foreach(string narrowDownWord in narrowDownWords)
+							{
+	                            if (compressed_file.Name.ToUpper().IndexOf(narrowDownWord.ToUpper()) >= 0)
+								{
+									virtualListView.Items.Add( new VirtualListViewItem(compressed_file) );
+									break;
+								}
+							}
+						}
+						// 通常モードだったら
+						else
+						{
+							virtualListView.Items.Add( new VirtualListViewItem(compressed_file) );
+						}
 					}
-				}
 
-				virtualListView.Sort();
+					virtualListView.Sort();
 
-				if(virtualListView.Items.Count > 0)
-				{
-					SetFocusAndSelected(virtualListView.Items[0].FilerItem.FullName);
-				}
+					if(virtualListView.Items.Count > 0)
+					{
+						SetFocusAndSelected(virtualListView.Items[0].FilerItem.FullName);
+					}
 
 
-				currentPathText.Text = currentPath;
+					currentPathText.Text = currentPath;
 
-				// ドライブ情報表示エリアに情報を表示する。
-				DriveInfo driveInfo = new DriveInfo(currentPath.Substring(0,1));
-				driveInfoLabel.Text =   "Drive Info:  "
-										+ driveInfo.VolumeLabel + "(" + driveInfo.RootDirectory + ")" 
-										+ " / Free " + DisplayUtil.SizeToString( driveInfo.TotalFreeSpace )
-										+ " / Total " + DisplayUtil.SizeToString( driveInfo.TotalSize ) ;
+					// ドライブ情報表示エリアに情報を表示する。
+					// A network share (\\server\share) has no drive letter: DriveInfo refuses it and
+					// the area is left empty, as for the drive list.
+					try
+					{
+						DriveInfo driveInfo = new DriveInfo(currentPath.Substring(0,1));
+						driveInfoLabel.Text =   "Drive Info:  "
+												+ driveInfo.VolumeLabel + "(" + driveInfo.RootDirectory + ")" 
+												+ " / Free " + DisplayUtil.SizeToString( driveInfo.TotalFreeSpace )
+												+ " / Total " + DisplayUtil.SizeToString( driveInfo.TotalSize ) ;
+					}
+					catch(ArgumentException)
+					{
+						driveInfoLabel.Text = "";
+					}
 								
-				// フォルダ情報表示エリアに情報を表示する。
-				folderInfoLabel.Text =  "Folder Info:  " 
-										+ pathes.Length + " folders"
-										+ " / " + files.Length + " files"
-										+ "  (Hidden: " + hiddenFolderCount + " folders / " + hiddenFileCount + " files)";
+					// フォルダ情報表示エリアに情報を表示する。
+					folderInfoLabel.Text =  "Folder Info:  " 
+											+ pathes.Length + " folders"
+											+ " / " + files.Length + " files"
+											+ "  (Hidden: " + hiddenFolderCount + " folders / " + hiddenFileCount + " files)";
 
+				}
 			}
-			listView.EndUpdate();
+			finally
+			{
+				listView.EndUpdate();
+			}
 			isNeedToUpdateView = false;
 		}
 
@@ -877,44 +904,49 @@ namespace SCFiler2
 			ItemInterface.IFilerItem oldFocusedItem = this.FocusedFilerItem;
 
 			virtualListView.BeginUpdate();
-
-			this.UpdateView();
-
-			// 選択・フォーカス維持が必要な場合は
-			if( isKeepSelectingAndFocus && oldFocusedItem != null )
+			try
 			{
-				// 選択とフォーカス位置をクリアする。
-				virtualListView.SelectedItems.Clear();
-				virtualListView.FocusedItem = null;
+				this.UpdateView();
 
-				// 元のフォーカスアイテムと元の選択アイテムに関して選択かフォーカスをリストアする。
-				foreach(VirtualListViewItem viewItem in virtualListView.Items)
+				// 選択・フォーカス維持が必要な場合は
+				if( isKeepSelectingAndFocus && oldFocusedItem != null )
 				{
-					// フォーカスだけ元に戻す。
-					if(viewItem.FilerItem.FullName == oldFocusedItem.FullName)
-					{
-						viewItem.Focused = true;
-					}
+					// 選択とフォーカス位置をクリアする。
+					virtualListView.SelectedItems.Clear();
+					virtualListView.FocusedItem = null;
 
-					// リストに対して、一つ一つ選択状態かどうか確認して合っていれば true に設定。
-					foreach(ItemInterface.IFilerItem oldSelectedItem in oldSelectedItems)
+					// 元のフォーカスアイテムと元の選択アイテムに関して選択かフォーカスをリストアする。
+					foreach(VirtualListViewItem viewItem in virtualListView.Items)
 					{
-						if(oldSelectedItem.FullName == viewItem.FilerItem.FullName)
+						// フォーカスだけ元に戻す。
+						if(viewItem.FilerItem.FullName == oldFocusedItem.FullName)
 						{
-							viewItem.Selected = true;
+							viewItem.Focused = true;
+						}
+
+						// リストに対して、一つ一つ選択状態かどうか確認して合っていれば true に設定。
+						foreach(ItemInterface.IFilerItem oldSelectedItem in oldSelectedItems)
+						{
+							if(oldSelectedItem.FullName == viewItem.FilerItem.FullName)
+							{
+								viewItem.Selected = true;
+							}
 						}
 					}
-				}
 
-				// それでも、Items が存在するのに FocusedItem が見つからなかった場合
-				if(virtualListView.Items.Count > 0 && virtualListView.FocusedItem == null)
-				{
-					virtualListView.Items[0].Focused = true;
-					virtualListView.Items[0].Selected = true;
+					// それでも、Items が存在するのに FocusedItem が見つからなかった場合
+					if(virtualListView.Items.Count > 0 && virtualListView.FocusedItem == null)
+					{
+						virtualListView.Items[0].Focused = true;
+						virtualListView.Items[0].Selected = true;
+					}
 				}
-			}
 				
-			virtualListView.EndUpdate();
+			}
+			finally
+			{
+				virtualListView.EndUpdate();
+			}
 
 		}
 
@@ -1484,7 +1516,9 @@ namespace SCFiler2
 
 		private void listView_DragLeave(object sender, System.EventArgs e)
 		{
-			if(SCFiler2System.Instance.Option.Application.IsAddItemToHistoryWhenDrag)
+			// A pane with nothing selected has no item to add.
+			if(SCFiler2System.Instance.Option.Application.IsAddItemToHistoryWhenDrag
+				&& MainForm.Instance.GetLastFocusedFileView().SelectedFilerItems.Count > 0)
 			{
 				// Adds the first item selected in the last focused pane to every history.
 				ItemInterface.IFilerItem item = MainForm.Instance.GetLastFocusedFileView().SelectedFilerItems[0];

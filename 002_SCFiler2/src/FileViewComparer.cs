@@ -55,13 +55,12 @@ namespace SCFiler2
 
 					// 拡張子比較
 					case ColumnType.Extension:
-						// Folders have no extension or size order; returning -1 even for equal
-						// items makes the result depend on argument order.
-						return -1;
+						// Folders have no extension or size order, so they compare equal.
+						return 0;
 
 					// サイズ比較
 					case ColumnType.Size:
-						return -1;
+						return 0;
 
 					// 更新日比較
 					case ColumnType.UpdateDate:

@@ -429,12 +429,12 @@ namespace SCFiler2
 			}
 			FileInfo fi = new FileInfo(Application.ExecutablePath);
 			string filepath = fi.DirectoryName + "\\icons\\" + this.iconFileTextBox.Text;
-			// When the exe icon box is checked, this icon-file check is skipped. The box is only
-			// enabled for ExecuteExternalTool actions.
-			if(!this.IsUseExeIconCheckBox.Checked)
+			// When the exe icon box is checked and enabled, this icon-file check is skipped. The box
+			// is only enabled for ExecuteExternalTool actions, and may stay checked while disabled.
+			if(!(this.IsUseExeIconCheckBox.Enabled && this.IsUseExeIconCheckBox.Checked))
 			{
-				// The extension comparison is case-sensitive, so ".ICO" is rejected.
-				if(!File.Exists(filepath) || Path.GetExtension(filepath).Equals(".ico") == false)
+				// The extension comparison ignores case, so ".ICO" is accepted too.
+				if(!File.Exists(filepath) || Path.GetExtension(filepath).Equals(".ico", StringComparison.OrdinalIgnoreCase) == false)
 				{
 					MessageBox.Show("有効な.icoファイルが選択されていません。実行プログラムのiconフォルダにある拡張子.icoのファイルである必要があります");
 					return;
@@ -583,6 +583,7 @@ namespace SCFiler2
 				ExtensionRelationCustomize.Instance.Save();
 				UpdateExtensionRelationCustomizeList();
 			}
+			subform.Dispose();
 		}
 
 		private void tabPage9_Click(object sender, System.EventArgs e)
@@ -624,6 +625,7 @@ namespace SCFiler2
 				ExtensionRelationCustomize.Instance.Save();
 				UpdateExtensionRelationCustomizeList();
 			}
+			subform.Dispose();
 		}
 
 		private void ExtensionRelationCustomizeListbox_DoubleClick(object sender, System.EventArgs e)

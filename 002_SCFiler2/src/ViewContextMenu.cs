@@ -112,8 +112,10 @@ namespace SCFiler2
             }
             else if (ViewInterfaces.CurrentItemView.Type == ViewType.HistoryView)
             {
-                selectedFile = SCFiler2.ViewInterface.ViewInterfaces.LastFocusedFileView.SelectedFilerItems;
-                SCFiler2.FileSystem.File f = (SCFiler2.FileSystem.File)SCFiler2.ViewInterface.ViewInterfaces.CurrentItemView.SelectedFilerItems[0];
+                // The history view's own selection is sent; a folder history holds folders, so the
+                // item is not taken to be a File.
+                selectedFile = SCFiler2.ViewInterface.ViewInterfaces.CurrentItemView.SelectedFilerItems;
+                IFilerItem f = selectedFile[0];
                 workingDirectory = f.Path;
             }
             else

@@ -192,41 +192,82 @@ namespace SCFiler2.Tests
             Run<InputTextForm>(ActionID.CreateFolder, d => { d.Controls.OfType<TextBox>().Single().Text = "new"; d.AcceptButton.PerformClick(); });
             Assert.Equal(new[] { "b.txt", "new", "sub", "x.txt" }, Listed(form.LeftFileView));
 
+            // The drive list has no folder to create one in: nothing is made at the root.
+            string stray = "/scf2cmd" + Guid.NewGuid().ToString("N");
+            form.LeftFileView.ChangePath("");
+            try
+            {
+                Run<InputTextForm>(ActionID.CreateFolder, d => { d.Controls.OfType<TextBox>().Single().Text = stray.Substring(1); d.AcceptButton.PerformClick(); });
+                Assert.False(Directory.Exists(stray));
+            }
+            finally
+            {
+                if (Directory.Exists(stray)) Directory.Delete(stray);
+            }
+
+            // The last of three jump folders moved up twice stays selected and ends first of them.
             JumpFolderManager.Instance.AddFolder(new JumpFolder("cmdtest", right));
+            JumpFolderManager.Instance.AddFolder(new JumpFolder("cmdtest2", left));
+            JumpFolderManager.Instance.AddFolder(new JumpFolder("cmdtest3", left + "/sub"));
+            string chosen = null;
             try
             {
                 Run<JumpFolderDialog>(ActionID.GoToJumpFolder, d =>
                 {
-                    Child<ListView>(d, "listView").Items.Cast<ListViewItem>().Single(i => ((IJumpFolder)i.Tag).Title == "cmdtest").Selected = true;
+                    ListView rows = Child<ListView>(d, "listView");
+                    rows.Items[rows.Items.Count - 1].Selected = true;
+                    Child<Button>(d, "itemUpButton").PerformClick();
+                    Child<Button>(d, "itemUpButton").PerformClick();
+                    chosen = ((IJumpFolder)rows.SelectedItems[0].Tag).Title;
+                    rows.Items.Cast<ListViewItem>().Single(i => ((IJumpFolder)i.Tag).Title == "cmdtest").Selected = true;
                     d.AcceptButton.PerformClick();
                 });
                 Assert.Equal(right, form.LeftFileView.CurrentPath);
+                Assert.Equal("cmdtest3", chosen);
+                Assert.Equal(new[] { "cmdtest3", "cmdtest", "cmdtest2" }, JumpFolderManager.Instance.JumpFolders.Select(j => j.Title).Where(t => t.StartsWith("cmdtest")));
             }
             finally
             {
-                JumpFolderManager.Instance.RemoveFolder(JumpFolderManager.Instance.JumpFolders.Single(j => j.Title == "cmdtest"));
+                foreach (IJumpFolder jump in JumpFolderManager.Instance.JumpFolders.Where(j => j.Title.StartsWith("cmdtest")).ToList())
+                {
+                    JumpFolderManager.Instance.RemoveFolder(jump);
+                }
             }
 
             // The three files found are narrowed down to one, which opens its own folder selected.
+            // A search ended by narrowing down, or by searching again, lists nothing more, and its
+            // thread ends without an exception.
             Focus(form.LeftFileView, left);
-            int narrowed = 0;
+            int narrowed = 0, found = 0, ticks = 0;
+            List<object> thrown = new List<object>();
+            UnhandledExceptionEventHandler record = (s, e) => thrown.Add(e.ExceptionObject);
+            AppDomain.CurrentDomain.UnhandledException += record;
             Run<FileSearchForm>(ActionID.FileSearch, d =>
             {
-                ListView found = Child<ListView>(d, "foundItemList");
+                ListView list = Child<ListView>(d, "foundItemList");
                 TextBox text = Child<TextBox>(d, "searchStringTextbox");
+                Button search = Child<Button>(d, "searchButton");
                 if (text.Text != "txt")
                 {
                     text.Text = "txt";
-                    d.Execute();
+                    search.PerformClick();
+                    Child<Button>(d, "narrowDownButton").PerformClick();
+                    search.PerformClick();
+                    search.PerformClick();
                     return;
                 }
-                if (found.Items.Count < 3) return;
+                // A few ticks past the end, for any search still running to show its hits.
+                if (Child<StatusStrip>(d, "statusbar").Items["fullnameLabel"].Text != "検索終了" || ticks++ < 4) return;
+                found = list.Items.Count;
                 Child<TextBox>(d, "narrowDownTextBox").Text = "c.";
                 Child<Button>(d, "narrowDownButton").PerformClick();
-                narrowed = found.Items.Count;
-                found.Items[0].Selected = true;
+                narrowed = list.Items.Count;
+                list.Items[0].Selected = true;
                 Child<Button>(d, "okButton").PerformClick();
             });
+            AppDomain.CurrentDomain.UnhandledException -= record;
+            Assert.Empty(thrown);
+            Assert.Equal(3, found);
             Assert.Equal(1, narrowed);
             Assert.Equal(left + "/sub", form.LeftFileView.CurrentPath);
             Assert.Equal("c.txt", form.LeftFileView.SelectedFilerItems.Single().Name);
@@ -254,29 +295,79 @@ namespace SCFiler2.Tests
             Run(ActionID.MoveBackword);
             Assert.Equal(right, form.RightFileView.CurrentPath);
             Assert.Equal("", form.LeftFileView.CurrentPath);
+
+            // A network share path (\\tmp\...) is listed, with no drive info.
+            string share = @"\\" + left.Substring(1).Replace('/', '\\');
+            form.LeftFileView.ChangePath(share);
+            Assert.Equal(share, form.LeftFileView.CurrentPath);
+            Assert.Equal(new[] { "a.txt", "b.txt", "sub" }, Listed(form.LeftFileView));
+            Assert.Equal("", Child<Control>(form.LeftFileView, "driveInfoLabel").Text);
+
+            // A folder that cannot be listed (map_files of another process, here) goes back to the
+            // folder shown before, focused on the failed folder, and the watcher follows.
+            Focus(form.LeftFileView, "/proc/1");
+            using (new FileSystemTests.DialogAnswerer<Messagebox>("YesButton"))
+            {
+                form.LeftFileView.ChangePath("/proc/1/map_files");
+            }
+            Assert.Equal("/proc/1", form.LeftFileView.CurrentPath);
+            Assert.Equal("map_files", form.LeftFileView.FocusedFilerItem.Name);
+            System.IO.FileSystemWatcher watcher = (System.IO.FileSystemWatcher)typeof(FileView)
+                .GetField("fileSystemWatcher", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form.LeftFileView);
+            Assert.Equal("/proc/1", watcher.Path);
         }
 
         [Fact]
         public void ViewCommandsSwitchModesSelectionAndSnapshots()
         {
-            // The preview follows the focus as the down key moves it.
+            // An empty pane has no focused item: the preview beside it is blank.
+            Focus(form.RightFileView, right);
+            Run(ActionID.PreviewMode);
+            Assert.Equal(ViewMode.PreviewInPreviewMode, form.LeftFileView.ViewMode);
+            Assert.Null(Child<PictureBox>(form.LeftFileView, "previewPictureBox").Image);
+            Run(ActionID.PreviewMode);
+            Focus(form.LeftFileView, left);
+
+            // The preview follows the focus as the keys move it, back onto the same picture too,
+            // and shows a metafile (m.wmf, a 100x100 empty one).
             using (System.Drawing.Bitmap picture = new System.Drawing.Bitmap(8, 8)) picture.Save(left + "/c.png");
+            const string wmf = "d7cdc69a00000000000064006400a00500000000b1520100090000030c0000000000030000000000030000000000";
+            File.WriteAllBytes(left + "/m.wmf", Enumerable.Range(0, wmf.Length / 2).Select(i => Convert.ToByte(wmf.Substring(i * 2, 2), 16)).ToArray());
             form.LeftFileView.UpdateView();
             Run(ActionID.PreviewMode);
             Assert.Equal(ViewMode.PreviewInPreviewMode, form.RightFileView.ViewMode);
             ListView list = Child<ListView>(form.LeftFileView, "listView");
+            PictureBox preview = Child<PictureBox>(form.RightFileView, "previewPictureBox");
             Select(form.LeftFileView, "b.txt");
             form.LeftFileView.SetFocus(form.LeftFileView.SelectedFilerItems[0]);
-            Message down = Message.Create(list.Handle, 0x100, (IntPtr)Keys.Down, IntPtr.Zero);
-            list.PreProcessControlMessage(ref down);
-            Application.DoEvents();
+            Action<Keys> key = k =>
+            {
+                Message down = Message.Create(list.Handle, 0x100, (IntPtr)k, IntPtr.Zero);
+                list.PreProcessControlMessage(ref down);
+                Application.DoEvents();
+            };
+            key(Keys.Down);
             Assert.Equal("c.png", form.LeftFileView.FocusedFilerItem.Name);
-            Assert.NotNull(Child<PictureBox>(form.RightFileView, "previewPictureBox").Image);
+            Assert.NotNull(preview.Image);
+            key(Keys.Up);
+            Assert.Null(preview.Image);
+            key(Keys.Down);
+            System.Drawing.Image png = preview.Image;
+            Assert.NotNull(png);
+            key(Keys.End);
+            Assert.Equal("m.wmf", form.LeftFileView.FocusedFilerItem.Name);
+            Assert.NotNull(preview.Image);
+            Assert.NotSame(png, preview.Image);
+            key(Keys.Home);
+            Assert.Equal("sub", form.LeftFileView.FocusedFilerItem.Name);
+            Assert.Null(preview.Image);
+            key(Keys.End);
+            Assert.NotNull(preview.Image);
             Run(ActionID.PreviewMode);
             File.Delete(left + "/c.png");
             form.LeftFileView.UpdateView();
 
-            // Thumbnails are laid out at their own size, not over each other.
+            // Thumbnails, a metafile's among them, are laid out at their own size, not over each other.
             Run(ActionID.ThumbnailMode);
             Assert.Equal(ViewMode.Thumbnail, form.LeftFileView.ViewMode);
             System.Drawing.Rectangle first = list.GetItemRect(0), second = list.GetItemRect(1);
@@ -284,6 +375,8 @@ namespace SCFiler2.Tests
             Run(ActionID.ThumbnailMode);
             Assert.Equal(ViewMode.Normal, form.RightFileView.ViewMode);
             Assert.Equal(ViewMode.Normal, form.LeftFileView.ViewMode);
+            File.Delete(left + "/m.wmf");
+            form.LeftFileView.UpdateView();
 
             Run(ActionID.SelectAll);
             Assert.Equal(3, form.LeftFileView.SelectedFilerItems.Count);

@@ -77,9 +77,38 @@ namespace SCFiler2.Tests
                 }
                 Assert.StartsWith("選択されたアイテムが見つかりません", reported);
                 Assert.Equal(dir, form.LeftFileView.CurrentPath);
+
+                // A drag leaving a pane adds its first selected item to the histories, and nothing
+                // when nothing is selected there (the option on).
+                form.NotifyFileViewFocused(form.LeftFileView);
+                SCFiler2System.Instance.Option.Application.IsAddItemToHistoryWhenDrag = true;
+                System.Reflection.MethodInfo dragLeave = typeof(FileView).GetMethod("listView_DragLeave", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                form.LeftFileView.ClearSelection();
+                dragLeave.Invoke(form.LeftFileView, new object[] { null, EventArgs.Empty });
+                IFilerItem b = form.LeftFileView.Items.Single(i => i.Name == "b");
+                form.LeftFileView.SetSelection(b, true);
+                dragLeave.Invoke(form.LeftFileView, new object[] { null, EventArgs.Empty });
+                Assert.Equal("b", folders.Items[0].Name);
+
+                // SendTo from the history sends the history's own selection (a drive root here,
+                // not the pane's "b"), run in that item's folder.
+                string script = Path.Combine(dir, "sendto.sh");
+                System.IO.File.WriteAllText(script, "#!/bin/sh\npwd > \"$0.out\"; echo \"$@\" >> \"$0.out\"\n");
+                System.Diagnostics.Process.Start("chmod", "+x " + script).WaitForExit();
+                form.AllHistoryManager[0].NotifyItemExecuted(new Folder("/"));
+                form.NotifyHistoryViewFocused(folders);
+                folders.SetSelection(folders.Items[0], true);
+                typeof(ViewContextMenu).GetMethod("SendToEventHandler", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(ViewContextMenu.Instance, new object[] { new MenuItem { Tag = script }, EventArgs.Empty });
+                for (int i = 0; i < 100 && !(System.IO.File.Exists(script + ".out") && System.IO.File.ReadAllLines(script + ".out").Length == 2); i++)
+                {
+                    System.Threading.Thread.Sleep(100);
+                }
+                Assert.Equal(new[] { "/", "/" }, System.IO.File.ReadAllLines(script + ".out"));
             }
             finally
             {
+                SCFiler2System.Instance.Option.Application.IsAddItemToHistoryWhenDrag = false;
                 form.Close();
             }
         }

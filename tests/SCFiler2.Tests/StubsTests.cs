@@ -26,9 +26,12 @@ namespace SCFiler2.Tests
 				Assert.Equal("kept", ini.Load("StubsTests2", "other"));
 				Assert.Equal("", ini.Load("StubsTests", "missing"));
 				Assert.Contains("栗の木", File.ReadAllText(TestConfig.ConfigFile));
-				// Load's buffer holds 256 bytes: the value comes back cut to 255.
+				// Values longer than Load's first 256-byte buffer come back whole, also when that
+				// buffer ends inside a character.
 				ini.Save("StubsTests", "long", new string('x', 300));
-				Assert.Equal(new string('x', 255), ini.Load("StubsTests", "long"));
+				Assert.Equal(new string('x', 300), ini.Load("StubsTests", "long"));
+				ini.Save("StubsTests", "long", "x" + new string('柿', 200));
+				Assert.Equal("x" + new string('柿', 200), ini.Load("StubsTests", "long"));
 			}
 			finally
 			{

@@ -27,16 +27,21 @@ namespace SCFiler2.Action {
                 List<FilerItem> items = view.SelectedFilerItems;
 
                 foreach(FilerItem item in items) {
-                    if(item.Type == FilerItem.ItemType.File) {
-                        // AllDialogs shows the shell confirmation and progress dialogs. A user
-                        // cancel throws OperationCanceledException, which is not caught here, so
-                        // later items and the refresh are skipped.
-                        FileSystem.DeleteFile(item.Info.FullName,
-                            UIOption.AllDialogs, RecycleOption.DeletePermanently);
+                    // AllDialogs shows the shell confirmation and progress dialogs. A user
+                    // cancel throws OperationCanceledException: later items are skipped, and the
+                    // view is still refreshed.
+                    try {
+                        if(item.Type == FilerItem.ItemType.File) {
+                            FileSystem.DeleteFile(item.Info.FullName,
+                                UIOption.AllDialogs, RecycleOption.DeletePermanently);
 
-                    }else {
-                        FileSystem.DeleteDirectory(item.Info.FullName,
-                            UIOption.AllDialogs, RecycleOption.DeletePermanently);
+                        }else {
+                            FileSystem.DeleteDirectory(item.Info.FullName,
+                                UIOption.AllDialogs, RecycleOption.DeletePermanently);
+                        }
+                    }catch(System.OperationCanceledException) {
+                        SCFiler2System.showTempMessage("削除をキャンセルしました");
+                        break;
                     }
                     SCFiler2System.showHistoryMessage(item.Info.FullName.ToString() + "を削除しました");
                 }

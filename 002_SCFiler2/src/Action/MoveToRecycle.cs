@@ -39,9 +39,9 @@ namespace SCFiler2.Action {
                         }
                     }catch(System.OperationCanceledException) {
                         SCFiler2System.showTempMessage("ゴミ箱に移動をキャンセルしました");
-                        // Items already recycled stay recycled. Remaining items and the refresh
-                        // are skipped.
-                        return;
+                        // Items already recycled stay recycled. Remaining items are skipped, and
+                        // the view is still refreshed.
+                        break;
                     }
 
                     // The history line is printed only after that item succeeded.

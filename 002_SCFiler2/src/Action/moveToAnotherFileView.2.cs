@@ -29,15 +29,15 @@ namespace SCFiler2.Action
             {
                 if (item.Type == FilerItem.ItemType.File)
                 {
-                    // Files show only error dialogs, so a name clash in the target becomes an
-                    // error, not a prompt.
-                    Microsoft.VisualBasic.FileIO.FileSystem.MoveFile(item.Info.FullName, anotherFileViewPath + @"\" + item.Info.Name, UIOption.OnlyErrorDialogs);
+                    // Files get all dialogs too, so a name clash in the target asks before
+                    // overwriting; a declined or cancelled item is skipped.
+                    Microsoft.VisualBasic.FileIO.FileSystem.MoveFile(item.Info.FullName, anotherFileViewPath + @"\" + item.Info.Name, UIOption.AllDialogs, UICancelOption.DoNothing);
                 }
                 else
                 {
                     // Folders get all dialogs, so Windows shows progress and can ask about merging
                     // into an existing folder.
-                    Microsoft.VisualBasic.FileIO.FileSystem.MoveDirectory(item.Info.FullName, anotherFileViewPath + @"\" + item.Info.Name, UIOption.AllDialogs);
+                    Microsoft.VisualBasic.FileIO.FileSystem.MoveDirectory(item.Info.FullName, anotherFileViewPath + @"\" + item.Info.Name, UIOption.AllDialogs, UICancelOption.DoNothing);
                 }
             }
 

@@ -77,6 +77,8 @@ namespace SCFiler2.CommonDialog
         private void UpdateJumpFolderList()
         {
             /////////////初期化///////////
+            // The selected folder is kept selected across the rebuild, so a moved item stays chosen.
+            IJumpFolder selected = listView.SelectedItems.Count > 0 ? (IJumpFolder)listView.SelectedItems[0].Tag : null;
             listView.Items.Clear();
 
             /////////////////項目の追加/////////
@@ -88,13 +90,18 @@ namespace SCFiler2.CommonDialog
                 ListViewItem item = new ListViewItem(list[i].Folder.Name);
                 item.Tag = list[i];
                 listView.Items.Add(item);
+                if (list[i] == selected)
+                {
+                    item.Focused = true;
+                    item.Selected = true;
+                }
             }
 
             //項目を選択状態にする
-            if (listView.Items.Count > 0)
+            if (listView.Items.Count > 0 && listView.SelectedItems.Count == 0)
             {
-                // After every rebuild the first row is selected, so after a move or a delete the
-                // selection returns to the top and does not follow the moved item.
+                // With no kept selection (first load, or the selected folder was deleted) the
+                // first row is selected.
                 listView.Items[0].Focused = true;
                 listView.Items[0].Selected = true;
             }

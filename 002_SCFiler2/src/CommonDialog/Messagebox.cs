@@ -61,6 +61,7 @@ namespace SCFiler2.CommonDialog
             Messagebox dialog = new Messagebox();
             dialog.MessageLabel.Text = text;
             dialog.ShowDialog();
+            dialog.Dispose();
 
             return dialog.Result;
         }
@@ -78,6 +79,7 @@ namespace SCFiler2.CommonDialog
             // Text is the title bar; the Title property wraps the same value.
             dialog.Text = title;
             dialog.ShowDialog();
+            dialog.Dispose();
 
             return dialog.Result;
         }

@@ -136,7 +136,8 @@ namespace SCFiler2.CommonDialog
             this.cancelButton.Name = "cancelButton";
             this.cancelButton.Size = new System.Drawing.Size(89, 23);
             this.cancelButton.TabIndex = 5;
-            this.cancelButton.Text = "キャンセル(&C)";
+            // No access key: C chooses the clipboard here, and Esc cancels (CancelButton).
+            this.cancelButton.Text = "キャンセル";
             this.cancelButton.UseVisualStyleBackColor = true;
             // 
             // OperationTargetDialog

@@ -63,8 +63,7 @@ namespace SCFiler2.FileSystem
                 //コピー操作の結果を表すメッセージ
                 if (isCopied)
                 {
-                    // For a folder, isCopied reflects only its last child, and it is false for an
-                    // empty folder.
+                    // For a folder, isCopied is true only when every item in it was copied.
                     SCFiler2System.ShowHistoryMessage(target.FullName + "を" + destination.FullName + "にコピーしました");
                 }
                 else
@@ -82,7 +81,7 @@ namespace SCFiler2.FileSystem
         /// </summary>
         private bool CopyFolder(IFolder destinationFolder, IFolder sourceFolder)
         {
-            bool isCopied = false; //コマンドを実行したかのフラグ
+            bool isCopied = true; //全てのアイテムをコピーしたかのフラグ
 
             // Copying C:\a\src into D:\b targets D:\b\src.
             IFolder folder = new Folder(destinationFolder.FullName + "\\" + sourceFolder.Name);
@@ -103,11 +102,11 @@ namespace SCFiler2.FileSystem
             foreach( IFile sourceFile in sourceFolder.GetFiles())
             {
                  // Files go first, then subfolders, recursing depth first.
-                 isCopied = CopyFile(folder, sourceFile);
+                 isCopied &= CopyFile(folder, sourceFile);
             }
             foreach (IFolder s_folder in sourceFolder.GetFolders())
             {
-                isCopied = CopyFolder(folder, s_folder);
+                isCopied &= CopyFolder(folder, s_folder);
             }
 
             return isCopied;

@@ -65,7 +65,7 @@ namespace SCFiler2.FileSystem
 
         public override String UpdateDateString
         {
-            get { return info.LastWriteTime.ToString("yy/MM/dd HH/mm"); }
+            get { return info.LastWriteTime.ToString("yy/MM/dd HH:mm"); }
         }
 
         /// <summary>

@@ -35,8 +35,9 @@ namespace SCFiler2.FileSystem
         {
             get
             {
-                // At a drive root GetParent returns null, so reading this property there throws.
-                return Directory.GetParent(info.FullName).FullName;
+                // A drive root has no parent folder, so there it is the root itself, as for a Drive.
+                DirectoryInfo parent = Directory.GetParent(info.FullName);
+                return parent == null ? info.FullName : parent.FullName;
             }
         }
 
@@ -91,9 +92,8 @@ namespace SCFiler2.FileSystem
         {
             get 
             {
-                // In a custom format "/" is the culture's date separator, so it also appears
-                // between the hour and the minute.
-                return info.LastWriteTime.ToString("yy/MM/dd HH/mm");
+                // In a custom format "/" is the culture's date separator and ":" its time separator.
+                return info.LastWriteTime.ToString("yy/MM/dd HH:mm");
             }
         }
 

@@ -52,12 +52,13 @@ namespace SCFiler2.FileSystem
         public void ThreadJoin()
         {
             // The thread is null before Execute and again after JobFinished, so in those cases
-            // there is nothing to wait for.
-            if (jobThread == null)
+            // there is nothing to wait for. It is read once: the worker may clear it meanwhile.
+            Thread thread = jobThread;
+            if (thread == null)
             {
                 return;
             }
-            jobThread.Join();
+            thread.Join();
         }
 
         /// <summary>

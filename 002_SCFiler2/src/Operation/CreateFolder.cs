@@ -44,6 +44,13 @@ namespace SCFiler2.Operation
 
             IFileView view = ViewInterfaces.LastFocusedFileView;
 
+            // ドライブ表示時（＝カレントディレクトリが空の場合）は、作成先がないので無視する。
+            if (view.CurrentPath == "")
+            {
+                SCFiler2System.ShowTempMessage("このコマンドはドライブ一覧を表示しているときは実行できません");
+                return;
+            }
+
             InputTextForm f = new InputTextForm("新規作成：フォルダ名を入力してください");
             if (f.ShowDialog() == System.Windows.Forms.DialogResult.Cancel)
             {

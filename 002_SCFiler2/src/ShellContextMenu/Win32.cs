@@ -13,8 +13,8 @@ namespace ShellContextMenu
 	[StructLayout(LayoutKind.Sequential)]
 	public struct GDIPoint
 	{
-		public long X;
-		public long Y;
+		public int X;
+		public int Y;
 	}
 
 	/// <summary>
@@ -43,13 +43,13 @@ namespace ShellContextMenu
 	}
 
 	/// <summary>
-	/// Hdr is pointer-sized, so the offsets of the fields after it depend on IntPtr.Size.
+	/// Hdr and IDForm are pointer-sized, so the offset of Code after them depends on IntPtr.Size.
 	/// </summary>
 	[StructLayout(LayoutKind.Sequential)]
 	public struct NMHdr
 	{
 		public IntPtr Hdr;
-		public int IDForm;
+		public IntPtr IDForm;
 		public int Code;
 	}
 
@@ -213,6 +213,7 @@ namespace ShellContextMenu
 		[PreserveSig]
 		IntPtr Realloc(IntPtr pv, uint cb);
 
+		[PreserveSig]
 		void Free(IntPtr pv);
 
 		[PreserveSig]

@@ -39,11 +39,11 @@ namespace SCFiler2.Util
 		{
 
 			// The Susie plugin is tried first. GDI+ loads the file only when no plugin returns an
-			// image.
-			Bitmap image = susie.GetPicture(item.FullName);
+			// image; that may be a metafile, which is no Bitmap.
+			Image image = susie.GetPicture(item.FullName);
 			if (image == null)
 			{
-				image = (Bitmap)Image.FromFile(item.FullName);
+				image = Image.FromFile(item.FullName);
 			}
 
 			return image;

@@ -54,8 +54,12 @@ namespace SCFiler2.Util
 			StringBuilder stb = new StringBuilder(256);
 
 			// "Nothing" marks a missing entry. A stored value that is literally "Nothing" also
-			// reads as "". Values longer than the 256-character buffer come back cut short.
-			GetPrivateProfileString(section, entry, "Nothing", stb, (uint)stb.Capacity, file);
+			// reads as "". A value cut short to fill the buffer (the size less one comes back) is
+			// read again into a buffer twice as large.
+			while (GetPrivateProfileString(section, entry, "Nothing", stb, (uint)stb.Capacity, file) == stb.Capacity - 1)
+			{
+				stb = new StringBuilder(stb.Capacity * 2);
+			}
 			if (stb.ToString() == "Nothing")
 			{
 				return "";
