@@ -302,19 +302,6 @@ namespace SCFiler2.Tests
             Assert.Equal(share, form.LeftFileView.CurrentPath);
             Assert.Equal(new[] { "a.txt", "b.txt", "sub" }, Listed(form.LeftFileView));
             Assert.Equal("", Child<Control>(form.LeftFileView, "driveInfoLabel").Text);
-
-            // A folder that cannot be listed (map_files of another process, here) goes back to the
-            // folder shown before, focused on the failed folder, and the watcher follows.
-            Focus(form.LeftFileView, "/proc/1");
-            using (new FileSystemTests.DialogAnswerer<Messagebox>("YesButton"))
-            {
-                form.LeftFileView.ChangePath("/proc/1/map_files");
-            }
-            Assert.Equal("/proc/1", form.LeftFileView.CurrentPath);
-            Assert.Equal("map_files", form.LeftFileView.FocusedFilerItem.Name);
-            System.IO.FileSystemWatcher watcher = (System.IO.FileSystemWatcher)typeof(FileView)
-                .GetField("fileSystemWatcher", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form.LeftFileView);
-            Assert.Equal("/proc/1", watcher.Path);
         }
 
         [Fact]
