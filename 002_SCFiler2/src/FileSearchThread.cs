@@ -31,7 +31,7 @@ namespace SCFiler2
 			// Cleared here, not in Start: an End that comes before the thread starts still holds.
 			isRequestEnd = false;
 			printFullNameLabelDelegate = new FileSearchForm.PrintFullNameLabelDelegate( form.PrintFullNameLabel );
-			addFoundItemDelegate = new FileSearchForm.AddFoundItemDelegate( form.AddFoundItem );
+			addFoundItemDelegate = new FileSearchForm.AddFoundItemDelegate( AddFoundItem );
 			recordErrorDelegate = new FileSearchForm.RecordErrorDelegate( form.RecordError );
 			notifySearchEndDelegate = new FileSearchForm.NotifySearchEndDelegate( form.NotifySearchEnd );
 		}
@@ -114,6 +114,17 @@ namespace SCFiler2
 				{
 					form.Invoke( recordErrorDelegate, searchPath + ":" + e.Message );
 				}
+			}
+		}
+		/// <summary>
+		/// Runs on the form's thread, as End does, so a hit already on its way when End came is
+		/// not listed.
+		/// </summary>
+		private void AddFoundItem( SCFiler2.FileSystem.FilerItem item )
+		{
+			if( !isRequestEnd )
+			{
+				form.AddFoundItem( item );
 			}
 		}
 		private void FoundItem( SCFiler2.FileSystem.FilerItem item )
