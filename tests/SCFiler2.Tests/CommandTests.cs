@@ -329,8 +329,8 @@ namespace SCFiler2.Tests
             form.LeftFileView.SetFocus(form.LeftFileView.SelectedFilerItems[0]);
             Action<Keys> key = k =>
             {
-                Message down = Message.Create(list.Handle, 0x100, (IntPtr)k, IntPtr.Zero);
-                list.PreProcessControlMessage(ref down);
+                Message keyDown = Message.Create(list.Handle, 0x100, (IntPtr)k, IntPtr.Zero);
+                list.PreProcessControlMessage(ref keyDown);
                 Application.DoEvents();
             };
             key(Keys.Down);
