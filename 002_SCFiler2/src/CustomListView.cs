@@ -33,10 +33,10 @@ namespace SCFiler2
 					// the new state at 2*IntPtr.Size+12 is set.
 					if ((Marshal.ReadInt32(m.LParam, (IntPtr.Size * 2 + 12)) & 1) != 0)
 					{
-						int selectedIndex = Marshal.ReadInt32(m.LParam, (IntPtr.Size * 2 + 4));
+						int focusedIndex = Marshal.ReadInt32(m.LParam, (IntPtr.Size * 2 + 4));
 						if (this.FocusChanged != null)
                         {
-                            this.FocusChanged(selectedIndex);
+                            this.FocusChanged(focusedIndex);
 						}
 					}
 				}

@@ -153,14 +153,14 @@ namespace SCFiler2
 		{		
 			// Returns null for any malformed entry instead of throwing, so callers must skip null
 			// results.
-			string[] ret = str.Split(new char[]{','});
+			string[] fields = str.Split(new char[]{','});
 
-			if (ret.Length != 3)
+			if (fields.Length != 3)
 			{
 				return null;
 			}
 
-			if (ret[0] == "")
+			if (fields[0] == "")
 			{
 				return null;
 			}
@@ -169,7 +169,7 @@ namespace SCFiler2
 			foreach (ActionID id in Enum.GetValues(typeof(ActionID)))
 			{
 				SCFiler2.Operation.Action tmpAction = ActionManager.CreateAction(id);
-				if (ret[0] == tmpAction.DisplayString)
+				if (fields[0] == tmpAction.DisplayString)
 				{
 					action = tmpAction;
 					break;
@@ -181,10 +181,10 @@ namespace SCFiler2
 				return null;
 			}
 
-			bool isValidFilename;
+			bool isGetIconFromExeFile;
 			try
 			{
-				isValidFilename = bool.Parse(ret[1]);
+				isGetIconFromExeFile = bool.Parse(fields[1]);
 			}
 			catch (FormatException e)
 			{
@@ -193,21 +193,21 @@ namespace SCFiler2
 
 			// A true second field requires the action to be an external tool. Otherwise the icon
 			// file must exist under "icons\".
-			if (isValidFilename)
+			if (isGetIconFromExeFile)
 			{
 				ExecuteExternalTool tool = action as ExecuteExternalTool;
 				if (tool == null)
 				{
 					return null;
 				}
-				return new CustomToolbarItem(tool.DisplayString, isValidFilename, ret[2]);
+				return new CustomToolbarItem(tool.DisplayString, isGetIconFromExeFile, fields[2]);
 
 			}
 			else
 			{
-				if (System.IO.File.Exists(System.Windows.Forms.Application.StartupPath + "\\icons\\" + ret[2]))
+				if (System.IO.File.Exists(System.Windows.Forms.Application.StartupPath + "\\icons\\" + fields[2]))
 				{
-					return new CustomToolbarItem(action.DisplayString, ret[2]);
+					return new CustomToolbarItem(action.DisplayString, fields[2]);
 				}
 				else
 				{

@@ -217,7 +217,7 @@ namespace SCFiler2
             this.sizeLabel.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.sizeLabel.Size = new System.Drawing.Size(130, 18);
             this.sizeLabel.Text = " ";
-            this.sizeLabel.Click += new System.EventHandler(this.toolStripStatusLabel2_Click);
+            this.sizeLabel.Click += new System.EventHandler(this.sizeLabel_Click);
             // 
             // fullnameLabel
             // 

@@ -189,7 +189,7 @@ namespace SCFiler2
             }
         }
 
-        private void toolStripStatusLabel2_Click(object sender, EventArgs e)
+        private void sizeLabel_Click(object sender, EventArgs e)
         {
 
         }

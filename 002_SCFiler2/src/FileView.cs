@@ -297,10 +297,10 @@ namespace SCFiler2
 					foreach(ImageCodecInfo decoder in decoders)
 					{
 						string[] extensions = decoder.FilenameExtension.Split(';');
-						foreach(string e in extensions)
+						foreach(string pattern in extensions)
 						{
 							// 大文字小文字区別せず
-							if(string.Compare(targetItem.Extension,0,e,1,e.Length,true) == 0)
+							if(string.Compare(targetItem.Extension,0,pattern,1,pattern.Length,true) == 0)
 							{
 								bitmap = Image.FromFile( targetItem.FullName ) ;
 								break;
@@ -809,10 +809,10 @@ namespace SCFiler2
 
 					foreach(string file in files)
 					{
-						FileSystem.File compressed_file = new FileSystem.File(file);
+						FileSystem.File fileItem = new FileSystem.File(file);
 
 						// フィルタ条件の拡張子に含まれる場合は表示しないように。
-						if(compressed_file.Extension != "" && extensions.Contains(compressed_file.Extension))
+						if(fileItem.Extension != "" && extensions.Contains(fileItem.Extension))
 						{
 							// 継続。
 							hiddenFileCount ++;
@@ -820,13 +820,13 @@ namespace SCFiler2
 						}
 
 						// 隠しファイルで表示しない設定になっている場合。
-						if(system.Option.FileView.IsHideHiddenFile && (compressed_file.Attributes & System.IO.FileAttributes.Hidden) == System.IO.FileAttributes.Hidden)
+						if(system.Option.FileView.IsHideHiddenFile && (fileItem.Attributes & System.IO.FileAttributes.Hidden) == System.IO.FileAttributes.Hidden)
 						{
 							// 継続。
 							hiddenFileCount ++;
 							continue;	
 						}
-						else if(system.Option.FileView.IsHideSystemFile && (compressed_file.Attributes & System.IO.FileAttributes.System) == System.IO.FileAttributes.System)
+						else if(system.Option.FileView.IsHideSystemFile && (fileItem.Attributes & System.IO.FileAttributes.System) == System.IO.FileAttributes.System)
 						{
 							// 継続。
 							hiddenFileCount ++;
@@ -841,9 +841,9 @@ namespace SCFiler2
 							// O(nm)...
 							foreach(string narrowDownWord in narrowDownWords)
 							{
-	                            if (compressed_file.Name.ToUpper().IndexOf(narrowDownWord.ToUpper()) >= 0)
+	                            if (fileItem.Name.ToUpper().IndexOf(narrowDownWord.ToUpper()) >= 0)
 								{
-									virtualListView.Items.Add( new VirtualListViewItem(compressed_file) );
+									virtualListView.Items.Add( new VirtualListViewItem(fileItem) );
 									break;
 								}
 							}
@@ -851,7 +851,7 @@ namespace SCFiler2
 						// 通常モードだったら
 						else
 						{
-							virtualListView.Items.Add( new VirtualListViewItem(compressed_file) );
+							virtualListView.Items.Add( new VirtualListViewItem(fileItem) );
 						}
 					}
 

@@ -344,8 +344,8 @@ namespace SCFiler2
 
                 // menuItem is declared inside the loop, so each closure captures its own item.
                 menuItem.Click += delegate {
-                    CustomToolbarItem toolbarITem = (CustomToolbarItem)menuItem.Tag;
-                    toolbarITem.ExecuteAction();
+                    CustomToolbarItem toolbarItem = (CustomToolbarItem)menuItem.Tag;
+                    toolbarItem.ExecuteAction();
                 };
 
                 toolStrip.Items.Add(menuItem);
@@ -748,7 +748,7 @@ namespace SCFiler2
             ActionManager.CreateAction(ActionManager.ActionID.FileSearch).Execute();
         }
 
-        private void notifyIcon1_MouseDoubleClick(object sender, MouseEventArgs e)
+        private void notifyIcon_MouseDoubleClick(object sender, MouseEventArgs e)
         {
         }
 

@@ -91,7 +91,7 @@ namespace SCFiler2
             this.tabPage9 = new System.Windows.Forms.TabPage();
             this.label17 = new System.Windows.Forms.Label();
             this.label16 = new System.Windows.Forms.Label();
-            this.button1 = new System.Windows.Forms.Button();
+            this.ExtensionRelationCustomizeEditButton = new System.Windows.Forms.Button();
             this.ExtensionRelationCustomizeDeleteButton = new System.Windows.Forms.Button();
             this.ExtensionRelationCustomAddButton = new System.Windows.Forms.Button();
             this.ExtensionRelationCustomizeListbox = new System.Windows.Forms.ListView();
@@ -790,7 +790,7 @@ namespace SCFiler2
             // 
             this.tabPage9.Controls.Add(this.label17);
             this.tabPage9.Controls.Add(this.label16);
-            this.tabPage9.Controls.Add(this.button1);
+            this.tabPage9.Controls.Add(this.ExtensionRelationCustomizeEditButton);
             this.tabPage9.Controls.Add(this.ExtensionRelationCustomizeDeleteButton);
             this.tabPage9.Controls.Add(this.ExtensionRelationCustomAddButton);
             this.tabPage9.Controls.Add(this.ExtensionRelationCustomizeListbox);
@@ -821,15 +821,15 @@ namespace SCFiler2
             this.label16.TabIndex = 7;
             this.label16.Text = "SCFilerではエクスプローラの関連づけとは別アプリで開きたいときに設定してください";
             // 
-            // button1
+            // ExtensionRelationCustomizeEditButton
             // 
-            this.button1.Location = new System.Drawing.Point(484, 64);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(75, 23);
-            this.button1.TabIndex = 6;
-            this.button1.Text = "編集(&E)";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.ExtensionRelationCustomizeEditButton.Location = new System.Drawing.Point(484, 64);
+            this.ExtensionRelationCustomizeEditButton.Name = "ExtensionRelationCustomizeEditButton";
+            this.ExtensionRelationCustomizeEditButton.Size = new System.Drawing.Size(75, 23);
+            this.ExtensionRelationCustomizeEditButton.TabIndex = 6;
+            this.ExtensionRelationCustomizeEditButton.Text = "編集(&E)";
+            this.ExtensionRelationCustomizeEditButton.UseVisualStyleBackColor = true;
+            this.ExtensionRelationCustomizeEditButton.Click += new System.EventHandler(this.ExtensionRelationCustomizeEditButton_Click);
             // 
             // ExtensionRelationCustomizeDeleteButton
             // 
@@ -1194,7 +1194,7 @@ namespace SCFiler2
         private System.Windows.Forms.ColumnHeader ExternalTool;
         private System.Windows.Forms.Button ExtensionRelationCustomAddButton;
         private System.Windows.Forms.Button ExtensionRelationCustomizeDeleteButton;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button ExtensionRelationCustomizeEditButton;
         private System.Windows.Forms.Label label17;
         private System.Windows.Forms.Label label16;
         private System.Windows.Forms.CheckBox IsHideDriveToolbarCheckbox;

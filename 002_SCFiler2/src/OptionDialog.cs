@@ -113,10 +113,10 @@ namespace SCFiler2
             {
                 // Values above 250 are ignored and the previous maximum is kept. Non-numeric text
                 // is swallowed the same way. Zero and negative numbers are not rejected here.
-                int num = Int32.Parse(this.HistoryViewItemMax.Text.ToString());
-                if (num <= 250)
+                int itemMax = Int32.Parse(this.HistoryViewItemMax.Text.ToString());
+                if (itemMax <= 250)
                 {
-                    scf2Sys.Option.HistoryView.ItemMaxNum = num;
+                    scf2Sys.Option.HistoryView.ItemMaxNum = itemMax;
                 }
             }
             catch { }
@@ -603,7 +603,7 @@ namespace SCFiler2
 			}
 		}
 
-		private void button1_Click(object sender, System.EventArgs e)
+		private void ExtensionRelationCustomizeEditButton_Click(object sender, System.EventArgs e)
 		{	
 			EditExtensionRelationCustomizeListItem();
 		}

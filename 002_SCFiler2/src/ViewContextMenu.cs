@@ -82,16 +82,16 @@ namespace SCFiler2
 
             // GetFiles lists files only, so subfolders inside SendTo get no entry.
             // Mono has no SendTo folder and reports "": the submenu stays empty.
-            string[] sendtoMenuItems = sendToDir == "" ? new string[0] : Directory.GetFiles(sendToDir);
+            string[] sendToFiles = sendToDir == "" ? new string[0] : Directory.GetFiles(sendToDir);
 
             MenuItem sendtoMenu = new MenuItem("SendTo");
 
-            foreach (string sendito in sendtoMenuItems)
+            foreach (string sendToFile in sendToFiles)
             {
                 // The entry is shown without its extension, e.g. "Notes.lnk" shows as "Notes". The
                 // full path in Tag is what gets started.
-                MenuItem sendToMenuItem = new MenuItem(Path.GetFileNameWithoutExtension(sendito), new EventHandler(this.SendToEventHandler));
-                sendToMenuItem.Tag = sendito;
+                MenuItem sendToMenuItem = new MenuItem(Path.GetFileNameWithoutExtension(sendToFile), new EventHandler(this.SendToEventHandler));
+                sendToMenuItem.Tag = sendToFile;
                 sendtoMenu.MenuItems.Add(sendToMenuItem);
             }
             return sendtoMenu;
@@ -102,20 +102,20 @@ namespace SCFiler2
             MenuItem sendToMenuItem = (MenuItem)sender;
             string path = (string)sendToMenuItem.Tag;
             MainForm mainForm = MainForm.Instance;
-            List<IFilerItem> selectedFile = null;
+            List<IFilerItem> selectedItems = null;
             string workingDirectory = @"C:\";
 
             if (ViewInterfaces.CurrentItemView.Type == ViewType.FileView)
             {
-                selectedFile = SCFiler2.ViewInterface.ViewInterfaces.LastFocusedFileView.SelectedFilerItems;
+                selectedItems = SCFiler2.ViewInterface.ViewInterfaces.LastFocusedFileView.SelectedFilerItems;
                 workingDirectory = SCFiler2.ViewInterface.ViewInterfaces.LastFocusedFileView.CurrentPath;
             }
             else if (ViewInterfaces.CurrentItemView.Type == ViewType.HistoryView)
             {
                 // The history view's own selection is sent; a folder history holds folders, so the
                 // item is not taken to be a File.
-                selectedFile = SCFiler2.ViewInterface.ViewInterfaces.CurrentItemView.SelectedFilerItems;
-                IFilerItem f = selectedFile[0];
+                selectedItems = SCFiler2.ViewInterface.ViewInterfaces.CurrentItemView.SelectedFilerItems;
+                IFilerItem f = selectedItems[0];
                 workingDirectory = f.Path;
             }
             else
@@ -124,7 +124,7 @@ namespace SCFiler2
                 return;
             }
 
-            if (selectedFile.Count == 0)
+            if (selectedItems.Count == 0)
             {
                 SCFiler2System.ShowTempMessage("アイテムが選択されていません");
                 return;
@@ -134,7 +134,7 @@ namespace SCFiler2
             // For example, a.txt and "b c.txt" in C:\x become "C:\x\a.txt" "C:\x\b c.txt" with
             // each path in quotes.
             string filenames = "";
-            foreach (IFilerItem file in selectedFile)
+            foreach (IFilerItem file in selectedItems)
             {
                 filenames += "\"" + file.FullName + "\" ";
             }

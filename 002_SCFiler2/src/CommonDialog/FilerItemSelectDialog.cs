@@ -73,7 +73,7 @@ namespace SCFiler2.CommonDialog
             // previous text.
             if (this.FilerItemListView.FocusedItem != null)            
             {
-                TestLabel.Text = ((IFilerItem)this.FilerItemListView.FocusedItem.Tag).FullName;
+                fullnameLabel.Text = ((IFilerItem)this.FilerItemListView.FocusedItem.Tag).FullName;
             }
         }
 
@@ -100,7 +100,7 @@ namespace SCFiler2.CommonDialog
         {
             this.FilerItemListView = new System.Windows.Forms.ListView();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
-            this.TestLabel = new System.Windows.Forms.ToolStripStatusLabel();
+            this.fullnameLabel = new System.Windows.Forms.ToolStripStatusLabel();
             this.panel1 = new System.Windows.Forms.Panel();
             this.cancelButton = new System.Windows.Forms.Button();
             this.okButton = new System.Windows.Forms.Button();
@@ -124,19 +124,19 @@ namespace SCFiler2.CommonDialog
             // statusStrip1
             // 
             this.statusStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.TestLabel});
+            this.fullnameLabel});
             this.statusStrip1.Location = new System.Drawing.Point(0, 316);
             this.statusStrip1.Name = "statusStrip1";
             this.statusStrip1.Size = new System.Drawing.Size(539, 23);
             this.statusStrip1.TabIndex = 1;
             this.statusStrip1.Text = "statusStrip1";
             // 
-            // TestLabel
+            // fullnameLabel
             // 
-            this.TestLabel.Name = "TestLabel";
-            this.TestLabel.Size = new System.Drawing.Size(65, 18);
-            this.TestLabel.Text = "TextLabel";
-            this.TestLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.fullnameLabel.Name = "fullnameLabel";
+            this.fullnameLabel.Size = new System.Drawing.Size(65, 18);
+            this.fullnameLabel.Text = "TextLabel";
+            this.fullnameLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // panel1
             // 
@@ -192,7 +192,7 @@ namespace SCFiler2.CommonDialog
         private System.ComponentModel.IContainer components = null;
         private ListView FilerItemListView;
         private StatusStrip statusStrip1;
-        private ToolStripStatusLabel TestLabel;
+        private ToolStripStatusLabel fullnameLabel;
         private Panel panel1;
         private System.Windows.Forms.Button okButton;
         private System.Windows.Forms.Button cancelButton;

@@ -282,7 +282,7 @@ namespace SCFiler2.CommonDialog
             this.Name = "IsOverwriteDialog";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "上書きしますか？";
-            this.Load += new System.EventHandler(this.IsOverrideDialog_Load);
+            this.Load += new System.EventHandler(this.IsOverwriteDialog_Load);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.IsOverwriteDialog_KeyDown);
             this.ResumeLayout(false);
             this.PerformLayout();
@@ -293,7 +293,7 @@ namespace SCFiler2.CommonDialog
 
         #endregion
         #region イベントハンドラ
-        private void IsOverrideDialog_Load(object sender, EventArgs e)
+        private void IsOverwriteDialog_Load(object sender, EventArgs e)
         {
 
         }

@@ -25,14 +25,14 @@ namespace SCFiler2.FileSystem
         /// </summary>
         public static List<IFilerItem> GetFilesInClipboard()
         {
-            IDataObject obj = Clipboard.GetDataObject();
+            IDataObject dataObject = Clipboard.GetDataObject();
             // Returns null rather than an empty list when the clipboard holds no file list, so
             // callers must check.
-            if (obj.GetDataPresent(DataFormats.FileDrop))
+            if (dataObject.GetDataPresent(DataFormats.FileDrop))
             {
-                string[] str = (string[])obj.GetData(DataFormats.FileDrop);
+                string[] fileNames = (string[])dataObject.GetData(DataFormats.FileDrop);
 
-                return FilerItem.GetFileListFromStringArray(str);
+                return FilerItem.GetFileListFromStringArray(fileNames);
             }
             return null;
         }
@@ -42,11 +42,11 @@ namespace SCFiler2.FileSystem
         /// </summary>
         public static EffectType GetDropEffect()
         {
-            IDataObject obj = Clipboard.GetDataObject();
+            IDataObject dataObject = Clipboard.GetDataObject();
 
             // The shell stores the copy or cut intent under this format as a four-byte
             // little-endian integer.
-            object _preferredDropEffect = obj.GetData("Preferred DropEffect");
+            object _preferredDropEffect = dataObject.GetData("Preferred DropEffect");
             if (_preferredDropEffect == null)
             {
                 return EffectType.None;
@@ -94,14 +94,14 @@ namespace SCFiler2.FileSystem
         public static void SendToClipboard(EffectType effect, List<IFilerItem> itemsToSend)
         {
             //フォルダー内容をコピーするファイルのストリングコレクションを作成する
-            string[] strings = new string[itemsToSend.Count];
+            string[] fileNames = new string[itemsToSend.Count];
             for (int i = 0; i < itemsToSend.Count; i++)
             {
-                strings[i] = itemsToSend[i].FullName;
+                fileNames[i] = itemsToSend[i].FullName;
             }
 
             //コレクションからDataObjectを作成する
-            IDataObject obj = new DataObject(DataFormats.FileDrop, strings);
+            IDataObject dataObject = new DataObject(DataFormats.FileDrop, fileNames);
 
             MemoryStream dropEffect = new MemoryStream();
             byte[] bytes = new byte[4];
@@ -111,10 +111,10 @@ namespace SCFiler2.FileSystem
             dropEffect.Write(bytes, 0, bytes.Length);
             // SetLength fixes the stream at exactly four bytes, the size the reader expects.
             dropEffect.SetLength(bytes.Length);
-            obj.SetData("Preferred DropEffect", dropEffect);
+            dataObject.SetData("Preferred DropEffect", dropEffect);
 
             //クリップボードにオブジェクトを設定する
-            Clipboard.SetDataObject(obj);
+            Clipboard.SetDataObject(dataObject);
         }
     }
 }

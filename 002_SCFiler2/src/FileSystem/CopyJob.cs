@@ -104,9 +104,9 @@ namespace SCFiler2.FileSystem
                  // Files go first, then subfolders, recursing depth first.
                  isCopied &= CopyFile(folder, sourceFile);
             }
-            foreach (IFolder s_folder in sourceFolder.GetFolders())
+            foreach (IFolder subfolder in sourceFolder.GetFolders())
             {
-                isCopied &= CopyFolder(folder, s_folder);
+                isCopied &= CopyFolder(folder, subfolder);
             }
 
             return isCopied;

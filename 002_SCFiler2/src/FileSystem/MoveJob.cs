@@ -181,12 +181,12 @@ namespace SCFiler2.FileSystem
 
             // Built by plain concatenation, so destinationFolder.FullName is expected to have no
             // trailing backslash.
-            File destination = new File(destinationFolder.FullName + "\\" + sourceFile.Name);
+            File destinationFile = new File(destinationFolder.FullName + "\\" + sourceFile.Name);
 
-            if (destination.Exists)
+            if (destinationFile.Exists)
             {
                 // 上書き状態を問い合わせ、falseならこのファイルは移動しないでreturnする
-                if (!state.IsOverwrite(destination, sourceFile))
+                if (!state.IsOverwrite(destinationFile, sourceFile))
                 {
                     // The overwrite choice lives in state, shared across the whole job, so a
                     // repeated answer applies to every later clash.
@@ -200,7 +200,7 @@ namespace SCFiler2.FileSystem
             {
                 ShowProcessMessage(sourceFile.FullName);
                 // ファイルの移動には高速化のためVisualBasic名前空間のメソッドを使用する。
-                Microsoft.VisualBasic.FileIO.FileSystem.MoveFile(sourceFile.FullName, destination.FullName, true);
+                Microsoft.VisualBasic.FileIO.FileSystem.MoveFile(sourceFile.FullName, destinationFile.FullName, true);
             }
             catch (Exception e)
             {

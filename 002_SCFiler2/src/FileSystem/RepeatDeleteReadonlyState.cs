@@ -9,7 +9,7 @@ namespace SCFiler2.FileSystem
         /// State starts at Normal, the enum default. After AllYes or AllNo the answer holds for the
         /// life of this object, so a new instance is needed to ask again.
         /// </summary>
-        private enum RepeatSate
+        private enum RepeatState
         {
             /// <summary>
             /// 通常
@@ -27,7 +27,7 @@ namespace SCFiler2.FileSystem
         /// <summary>
         /// 現在の状態
         /// </summary>
-        private RepeatSate state;
+        private RepeatState state;
 
         /// <summary>
         /// 削除するかを返す
@@ -38,7 +38,7 @@ namespace SCFiler2.FileSystem
         {
             switch (state)
             {
-                case RepeatSate.Normal:
+                case RepeatState.Normal:
                     // The dialog is shown only in the Normal state, once per item.
                     CommonDialog.IsDeleteDialog dialog = new SCFiler2.CommonDialog.IsDeleteDialog(target);
                     dialog.TopMost = true;
@@ -50,18 +50,18 @@ namespace SCFiler2.FileSystem
                         case CommonDialog.IsDeleteDialog.DialogResult.No:
                             return false;
                         case CommonDialog.IsDeleteDialog.DialogResult.AllYes:
-                            state = RepeatSate.DeleteEvery;
+                            state = RepeatState.DeleteEvery;
                             return true;
                         case CommonDialog.IsDeleteDialog.DialogResult.AllNo:
-                            state = RepeatSate.NotDeleteEvery;
+                            state = RepeatState.NotDeleteEvery;
                             return false;
                     }
                     // An answer other than the four cases leaves the switch and falls to the final
                     // false, so it never deletes.
                     break;
-                case RepeatSate.DeleteEvery:
+                case RepeatState.DeleteEvery:
                     return true;
-                case RepeatSate.NotDeleteEvery:
+                case RepeatState.NotDeleteEvery:
                     return false;
             }
             return false;

@@ -82,14 +82,14 @@ namespace SCFiler2.Operation
                     if (jumpResult == DialogResult.OK)
                     {                        
                         IJumpFolder selectedJumpFolder = jumpFolderDialog.SelectedJumpFolder;
-                        CopyJob job2 = new CopyJob(selectedJumpFolder.Folder, fileView.SelectedFilerItems);
+                        CopyJob job = new CopyJob(selectedJumpFolder.Folder, fileView.SelectedFilerItems);
                         if (SCFiler2System.Instance.Option.Application.IsAllowOperationWhileCopyMoveDel)
                         {
-                            JobManager.Instance.AddJob(job2);
+                            JobManager.Instance.AddJob(job);
                         }
                         else
                         {
-                            JobManager.Instance.ExecuteJobNow(job2);
+                            JobManager.Instance.ExecuteJobNow(job);
                         }
                     }
                     else
@@ -103,7 +103,7 @@ namespace SCFiler2.Operation
                     ViewInterfaces.CheckUpdateAllView();
                     break;
                 case OperationTargetDialog.Target.RightUnder:
-                    List<IFilerItem> itemList2 = new List<IFilerItem>();
+                    List<IFilerItem> folderItems = new List<IFilerItem>();
 
                     // Only the immediate subfolders of the current folder are offered.
                     // GetDirectories does not recurse.
@@ -111,25 +111,25 @@ namespace SCFiler2.Operation
                     DirectoryInfo[] dirs = dirInfo.GetDirectories();
                     foreach (DirectoryInfo d in dirs)
                     {
-                        itemList2.Add(new Folder(d.FullName));
+                        folderItems.Add(new Folder(d.FullName));
                     }
 
-                    FilerItemSelectDialog sdd = new FilerItemSelectDialog();
-                    sdd.setItems(itemList2);
-                    sdd.DialogTitle = "コピー先を選択してください";
+                    FilerItemSelectDialog itemDialog = new FilerItemSelectDialog();
+                    itemDialog.setItems(folderItems);
+                    itemDialog.DialogTitle = "コピー先を選択してください";
 
-                    DialogResult ddResult = sdd.ShowDialog();
-                    if (ddResult == DialogResult.OK)
+                    DialogResult itemDialogResult = itemDialog.ShowDialog();
+                    if (itemDialogResult == DialogResult.OK)
                     {
                         // The destination is the folder chosen in the list, by its full path.
-                        CopyJob job3 = new CopyJob(new Folder(sdd.SelectedItem.FullName), fileView.SelectedFilerItems);
+                        CopyJob job = new CopyJob(new Folder(itemDialog.SelectedItem.FullName), fileView.SelectedFilerItems);
                         if (SCFiler2System.Instance.Option.Application.IsAllowOperationWhileCopyMoveDel)
                         {
-                            JobManager.Instance.AddJob(job3);
+                            JobManager.Instance.AddJob(job);
                         }
                         else
                         {
-                            JobManager.Instance.ExecuteJobNow(job3);
+                            JobManager.Instance.ExecuteJobNow(job);
                         }
                         fileView.SelectMode = SelectMode.Normal;
                         ViewInterfaces.CheckUpdateAllView();

@@ -81,16 +81,16 @@ namespace SCFiler2.Operation
 
 						if (jumpResult == DialogResult.OK)
 						{
-							MoveJob moveJob2 = new MoveJob(new Folder (jumpFolderDialog.SelectedJumpFolder.Folder.FullName)
+							MoveJob moveJob = new MoveJob(new Folder (jumpFolderDialog.SelectedJumpFolder.Folder.FullName)
 								, fileView.SelectedFilerItems);
 
 							if (SCFiler2System.Instance.Option.Application.IsAllowOperationWhileCopyMoveDel)
 							{
-								JobManager.Instance.AddJob(moveJob2);
+								JobManager.Instance.AddJob(moveJob);
 							}
 							else
 							{
-								JobManager.Instance.ExecuteJobNow(moveJob2);
+								JobManager.Instance.ExecuteJobNow(moveJob);
 							}
 							MainForm.Instance.CheckUpdateAllView();
 							fileView.SelectMode = SelectMode.Normal;
@@ -142,15 +142,15 @@ namespace SCFiler2.Operation
 								}
 							}
 
-							MoveJob moveJob3 = new MoveJob(new Folder(itemDialog.SelectedItem.FullName), fileView.SelectedFilerItems);
+							MoveJob moveJob = new MoveJob(new Folder(itemDialog.SelectedItem.FullName), fileView.SelectedFilerItems);
 
 							if (SCFiler2System.Instance.Option.Application.IsAllowOperationWhileCopyMoveDel)
 							{
-								JobManager.Instance.AddJob(moveJob3);
+								JobManager.Instance.AddJob(moveJob);
 							}
 							else
 							{
-								JobManager.Instance.ExecuteJobNow(moveJob3);
+								JobManager.Instance.ExecuteJobNow(moveJob);
 							}
 
 							fileView.SelectMode = SelectMode.Normal;

@@ -42,12 +42,12 @@ namespace SCFiler2.Operation
             // the file view that last had focus.
             if ( ViewInterfaces.CurrentItemView.Type == ViewType.FileView)
             {
-                    List<SCFiler2.ItemInterface.IFilerItem> state = new List<SCFiler2.ItemInterface.IFilerItem>();
+                    List<SCFiler2.ItemInterface.IFilerItem> items = new List<SCFiler2.ItemInterface.IFilerItem>();
                     // Every path on the clipboard becomes an item for the job. The list is built
                     // before the target folder is checked.
                     foreach ( SCFiler2.ItemInterface.IFilerItem file in ClipboardManager.GetFilesInClipboard() )
                     {
-                        state.Add( file );
+                        items.Add( file );
                     }
                     ClipboardManager.EffectType effect = ClipboardManager.GetDropEffect();
                     IFileView targetView = ViewInterfaces.LastFocusedFileView;
@@ -60,7 +60,7 @@ namespace SCFiler2.Operation
                     }
                     if ( effect == ClipboardManager.EffectType.Copy )
                     {
-                        CopyJob job = new CopyJob(new Folder(targetView.CurrentPath), state);
+                        CopyJob job = new CopyJob(new Folder(targetView.CurrentPath), items);
                         // When background operation is allowed the copy is only queued and the
                         // clipboard keeps its files; otherwise it runs now and the clipboard is
                         // cleared.
@@ -79,7 +79,7 @@ namespace SCFiler2.Operation
                     // 移動
                     else if ( effect == ClipboardManager.EffectType.Cut )
                     {
-                        MoveJob job = new MoveJob(new Folder(targetView.CurrentPath), state);
+                        MoveJob job = new MoveJob(new Folder(targetView.CurrentPath), items);
                         if (SCFiler2System.Instance.Option.Application.IsAllowOperationWhileCopyMoveDel)
                         {
                             JobManager.Instance.AddJob(job);

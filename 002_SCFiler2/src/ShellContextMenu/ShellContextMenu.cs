@@ -640,9 +640,9 @@ namespace ShellContextMenu
             MemoryStream ms = new MemoryStream(); // Preferred DropEffect
             // Only the low byte of the effect is written and the other three are zero. The flags
             // passed in must therefore fit in one byte to survive ClipboardDropEffect.
-            byte[] moveEffect = new byte[] { (byte)effect, 0, 0, 0 };
-            ms.Write(moveEffect, 0, moveEffect.Length);
-            ms.SetLength(moveEffect.Length);
+            byte[] effectBytes = new byte[] { (byte)effect, 0, 0, 0 };
+            ms.Write(effectBytes, 0, effectBytes.Length);
+            ms.SetLength(effectBytes.Length);
 
             obj.SetData("Preferred DropEffect", ms);
             

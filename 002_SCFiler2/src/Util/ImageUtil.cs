@@ -17,10 +17,10 @@ namespace SCFiler2.Util
 		{
 			supportExtensions = new List<string>();
 
-			ImageCodecInfo[] encoders;
-			encoders = ImageCodecInfo.GetImageDecoders();
+			ImageCodecInfo[] decoders;
+			decoders = ImageCodecInfo.GetImageDecoders();
 
-			foreach (ImageCodecInfo info in encoders)
+			foreach (ImageCodecInfo info in decoders)
 			{
 				// GDI+ lists extensions as patterns such as "*.BMP". Contains is an exact,
 				// case-sensitive match, so lookups must use that same form.

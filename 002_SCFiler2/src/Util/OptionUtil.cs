@@ -27,10 +27,10 @@ namespace SCFiler2.Util
 				}
 				else if (fieldInfo.FieldType == typeof(List<String>)) 
 				{
-					List<String> lists = (List<String>) fieldInfo.GetValue(instance);
+					List<String> list = (List<String>) fieldInfo.GetValue(instance);
 					// Items are joined with ';', so an item that contains ';' comes back split
 					// into two items.
-					String listString = StringUtil.GetConnectedStringFromList(lists, ';');
+					String listString = StringUtil.GetConnectedStringFromList(list, ';');
 					file.Save(sectionName, fieldInfo.Name, listString);
 				}
 				else
