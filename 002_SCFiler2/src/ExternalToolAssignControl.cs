@@ -57,7 +57,7 @@ namespace SCFiler2
             // so the label must always hold a plain decimal integer.
             this.numLabel.Text = num.ToString();
             // With no item, the text boxes keep their current text and assignedItem stays null, so
-            // the next successful RefrectValueToAssignedItem creates a new ExternalTool.
+            // the next successful ReflectValueToAssignedItem creates a new ExternalTool.
             if (assignedItem != null)
             {
                 this.appTitleTextbox.Text = assignedItem.Title;
@@ -71,7 +71,7 @@ namespace SCFiler2
         /// 割り当て項目を反映した外部アプリケーションデータを返す
         /// </summary>
         /// <returns>反映されるに足る実行条件に達しない場合はnullを返す</returns>
-        public ExternalTool RefrectValueToAssignedItem()
+        public ExternalTool ReflectValueToAssignedItem()
         {
             // An empty title means nothing is assigned; null is returned and assignedItem is left
             // as it was.

@@ -726,11 +726,11 @@ namespace SCFiler2
 	
 					// カレントパスからフォルダ一覧とファイル一覧を取得する。
 
-					string [] pathes;
+					string [] paths;
 
 					try
 					{
-						pathes = Directory.GetDirectories(currentPath);
+						paths = Directory.GetDirectories(currentPath);
 					}
 					catch(System.IO.DirectoryNotFoundException)
 					{
@@ -753,7 +753,7 @@ namespace SCFiler2
 						previousPath = root;
 					
 						// フォルダ一覧を再取得する。
-						pathes = Directory.GetDirectories(currentPath);
+						paths = Directory.GetDirectories(currentPath);
 					}
 
 
@@ -763,7 +763,7 @@ namespace SCFiler2
 					string[] narrowDownWords = NarrowDownTextBox.Text.Trim().Split(' ');
 
 
-					foreach(string path in pathes)
+					foreach(string path in paths)
 					{
 						Folder folder = new Folder(path);
 
@@ -883,7 +883,7 @@ namespace SCFiler2
 								
 					// フォルダ情報表示エリアに情報を表示する。
 					folderInfoLabel.Text =  "Folder Info:  " 
-											+ pathes.Length + " folders"
+											+ paths.Length + " folders"
 											+ " / " + files.Length + " files"
 											+ "  (Hidden: " + hiddenFolderCount + " folders / " + hiddenFileCount + " files)";
 
@@ -1231,25 +1231,25 @@ namespace SCFiler2
 			
 			if((e.AllowedEffect & System.Windows.Forms.DragDropEffects.Copy) == System.Windows.Forms.DragDropEffects.Copy)
 			{
-				MenuItem item = new MenuItem("ここにコピー",new EventHandler(CopyDroppedFilesEventHander)) ;
+				MenuItem item = new MenuItem("ここにコピー",new EventHandler(CopyDroppedFilesEventHandler)) ;
 				// The dropped paths travel to the menu handler in Tag.
 				item.Tag = files ;
 				contextMenu.MenuItems.Add(item);
 			}
 			if((e.AllowedEffect & System.Windows.Forms.DragDropEffects.Move) == System.Windows.Forms.DragDropEffects.Move)
 			{
-				MenuItem item = new MenuItem("ここに移動",new EventHandler(MoveDroppedFilesEventHander)) ;
+				MenuItem item = new MenuItem("ここに移動",new EventHandler(MoveDroppedFilesEventHandler)) ;
 				item.Tag = files ;
 				contextMenu.MenuItems.Add(item);
 			}
 
-			contextMenu.MenuItems.Add("キャンセル",new EventHandler(CancelEventHander)) ;
+			contextMenu.MenuItems.Add("キャンセル",new EventHandler(CancelEventHandler)) ;
 			
 			return contextMenu;
 
 		}
 
-		private void CopyDroppedFilesEventHander(object sender , EventArgs e)
+		private void CopyDroppedFilesEventHandler(object sender , EventArgs e)
 		{
 			MenuItem item = (MenuItem) sender ;
 			string[] files = (string[])item.Tag;
@@ -1260,7 +1260,7 @@ namespace SCFiler2
 			UpdateView();
 		}
 
-		private void MoveDroppedFilesEventHander(object sender , EventArgs e)
+		private void MoveDroppedFilesEventHandler(object sender , EventArgs e)
 		{
 			MenuItem item = (MenuItem) sender ;
 			string[] files = (string[])item.Tag;
@@ -1271,7 +1271,7 @@ namespace SCFiler2
 			UpdateView();
 		}
 		
-		private void CancelEventHander(object sender , EventArgs e)
+		private void CancelEventHandler(object sender , EventArgs e)
 		{
 			SCFiler2System.ShowTempMessage("ドロップをキャンセルしました");
 		}

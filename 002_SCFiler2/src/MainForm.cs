@@ -469,7 +469,7 @@ namespace SCFiler2
         /// </summary>
         private void CheckAndShowClipboard()
         {
-            if (FileSystem.ClipboardManager.IsConatinFiles() == true)
+            if (FileSystem.ClipboardManager.IsContainFiles() == true)
             {
                 this.clipboardView.Dock = DockStyle.Fill;
                 this.clipboardView.UpdateView();

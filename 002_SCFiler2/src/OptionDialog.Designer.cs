@@ -48,7 +48,7 @@ namespace SCFiler2
             this.changeDriveByNumkeyCheckbox = new System.Windows.Forms.CheckBox();
             this.tabPage7 = new System.Windows.Forms.TabPage();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
-            this.FileIconAllDisplayRadioBUtton = new System.Windows.Forms.RadioButton();
+            this.FileIconAllDisplayRadioButton = new System.Windows.Forms.RadioButton();
             this.FileIconOnlyExeDisplayRadioButton = new System.Windows.Forms.RadioButton();
             this.FileIconNotDisplayRadioButton = new System.Windows.Forms.RadioButton();
             this.IsHideHistoryViewCheckbox = new System.Windows.Forms.CheckBox();
@@ -365,7 +365,7 @@ namespace SCFiler2
             // 
             // groupBox2
             // 
-            this.groupBox2.Controls.Add(this.FileIconAllDisplayRadioBUtton);
+            this.groupBox2.Controls.Add(this.FileIconAllDisplayRadioButton);
             this.groupBox2.Controls.Add(this.FileIconOnlyExeDisplayRadioButton);
             this.groupBox2.Controls.Add(this.FileIconNotDisplayRadioButton);
             this.groupBox2.Location = new System.Drawing.Point(422, 58);
@@ -375,16 +375,16 @@ namespace SCFiler2
             this.groupBox2.TabStop = false;
             this.groupBox2.Text = "ファイルのアイコン";
             // 
-            // FileIconAllDisplayRadioBUtton
+            // FileIconAllDisplayRadioButton
             // 
-            this.FileIconAllDisplayRadioBUtton.AutoSize = true;
-            this.FileIconAllDisplayRadioBUtton.Location = new System.Drawing.Point(7, 63);
-            this.FileIconAllDisplayRadioBUtton.Name = "FileIconAllDisplayRadioBUtton";
-            this.FileIconAllDisplayRadioBUtton.Size = new System.Drawing.Size(68, 16);
-            this.FileIconAllDisplayRadioBUtton.TabIndex = 2;
-            this.FileIconAllDisplayRadioBUtton.TabStop = true;
-            this.FileIconAllDisplayRadioBUtton.Text = "全て表示";
-            this.FileIconAllDisplayRadioBUtton.UseVisualStyleBackColor = true;
+            this.FileIconAllDisplayRadioButton.AutoSize = true;
+            this.FileIconAllDisplayRadioButton.Location = new System.Drawing.Point(7, 63);
+            this.FileIconAllDisplayRadioButton.Name = "FileIconAllDisplayRadioButton";
+            this.FileIconAllDisplayRadioButton.Size = new System.Drawing.Size(68, 16);
+            this.FileIconAllDisplayRadioButton.TabIndex = 2;
+            this.FileIconAllDisplayRadioButton.TabStop = true;
+            this.FileIconAllDisplayRadioButton.Text = "全て表示";
+            this.FileIconAllDisplayRadioButton.UseVisualStyleBackColor = true;
             // 
             // FileIconOnlyExeDisplayRadioButton
             // 
@@ -1211,7 +1211,7 @@ namespace SCFiler2
         private System.Windows.Forms.Button releaseKeyAssignForPluginButton;
         private System.Windows.Forms.GroupBox groupBox2;
         private System.Windows.Forms.RadioButton FileIconNotDisplayRadioButton;
-        private System.Windows.Forms.RadioButton FileIconAllDisplayRadioBUtton;
+        private System.Windows.Forms.RadioButton FileIconAllDisplayRadioButton;
         private System.Windows.Forms.RadioButton FileIconOnlyExeDisplayRadioButton;
         private System.Windows.Forms.Label label21;
         private System.Windows.Forms.TextBox ThumbnailHeightTextbox;

@@ -59,7 +59,7 @@ namespace SCFiler2
             scf2Sys.Option.FileView.IsDisplayDriveToolbar = !this.IsHideDriveToolbarCheckbox.Checked;
             scf2Sys.Option.FileView.IsDisplayHistoryView = !this.IsHideHistoryViewCheckbox.Checked;
 
-            if (this.FileIconAllDisplayRadioBUtton.Checked)
+            if (this.FileIconAllDisplayRadioButton.Checked)
             {
                 scf2Sys.Option.FileView.IconDisplay =
                     SCFiler2System.OptionClass.FileViewOption.FileIconDisp.All;
@@ -127,7 +127,7 @@ namespace SCFiler2
 				// Slot i maps to external tool number i+1. A control that returns null clears that
 				// tool number, so an emptied row removes the registration instead of leaving the
 				// old one in place.
-				ExternalTool ext = externalToolCtrlList[i].RefrectValueToAssignedItem();
+				ExternalTool ext = externalToolCtrlList[i].ReflectValueToAssignedItem();
 				if(ext != null)
 				{
 					ExternalToolManager.Instance.Regist(ext);
@@ -175,11 +175,11 @@ namespace SCFiler2
 			}
 			string targetKey = this.newKey.Text;
 			if(targetKey == "") return;
-			Action conflicitingAction = KeyCommandManager.Instance.GetAssignedAction(targetKey);
-			if(conflicitingAction != null)
+			Action conflictingAction = KeyCommandManager.Instance.GetAssignedAction(targetKey);
+			if(conflictingAction != null)
 			{
 				//他のキーとかぶっていればキャンセル
-				SCFiler2System.ShowDialogMessage("そのキーはすでに" + conflicitingAction.DisplayString + "に割り当てられています");
+				SCFiler2System.ShowDialogMessage("そのキーはすでに" + conflictingAction.DisplayString + "に割り当てられています");
 				return;
 			}
 			// The Tag of every actionList item is an ActionManager.ActionID, set both at load and
@@ -237,7 +237,7 @@ namespace SCFiler2
                     this.FileIconOnlyExeDisplayRadioButton.Checked = true;
                     break;
                 case SCFiler2System.OptionClass.FileViewOption.FileIconDisp.All:
-                    this.FileIconAllDisplayRadioBUtton.Checked = true;
+                    this.FileIconAllDisplayRadioButton.Checked = true;
                     break;
             }
 
@@ -649,13 +649,13 @@ namespace SCFiler2
 			}
 			string targetKey = this.newKeyForPluginTextBox.Text;
 			if(targetKey == "") return;
-			PluginInterface.Client conflicitingPlugin= 
+			PluginInterface.Client conflictingPlugin= 
 				KeyCommandManager.Instance.GetAssignedPlugin(targetKey);
 			
-			if(conflicitingPlugin!= null)
+			if(conflictingPlugin!= null)
 			{
 				//他のキーとかぶっていればキャンセル
-				SCFiler2System.ShowDialogMessage("そのキーはすでに" + conflicitingPlugin.Name + "に割り当てられています");
+				SCFiler2System.ShowDialogMessage("そのキーはすでに" + conflictingPlugin.Name + "に割り当てられています");
 				return;
 			}
 

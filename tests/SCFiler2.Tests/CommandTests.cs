@@ -179,7 +179,7 @@ namespace SCFiler2.Tests
             Select(form.LeftFileView, "c.txt");
             Run(ActionID.CopyToClipboard);
             Run(ActionID.ClearClipboard);
-            Assert.False(ClipboardManager.IsConatinFiles());
+            Assert.False(ClipboardManager.IsContainFiles());
             Assert.False(pane.Visible);
             Assert.True(Child<Control>(form, "fileHistory2").Visible);
         }

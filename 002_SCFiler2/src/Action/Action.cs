@@ -38,7 +38,7 @@ namespace SCFiler2.Action {
         /// no per-call state.
         /// </summary>
         public static Action ExitApplication = new ExitApplication();
-        public static Action CopyToAnotherFileView = new CopyToAnotherFileVIew();
+        public static Action CopyToAnotherFileView = new CopyToAnotherFileView();
         public static Action MoveToAnothierFileView = new MoveToAnotherFileView();
         public static Action MoveToRecycle = new MoveToRecycle();
         public static Action DeleteSelectedItem = new DeleteSelectedItem();

@@ -25,7 +25,7 @@ namespace SCFiler2.Action {
             MainForm form = MainForm.Instance;
             // The empty check comes before the focus check, so an empty clipboard is reported
             // whatever has focus.
-            if(!ClipboardManager.isConatinFiles()) {
+            if(!ClipboardManager.isContainFiles()) {
                 SCFiler2System.showTempMessage("クリップボードは空です");
                 return;
             }

@@ -11,7 +11,7 @@ namespace SCFiler2.FileSystem
     /// </summary>
     class ClipboardManager
     {
-        public static bool IsConatinFiles()
+        public static bool IsContainFiles()
         {
             if (Clipboard.ContainsFileDropList())
             {

@@ -74,7 +74,7 @@ namespace SCFiler2.Operation
                 case ActionID.AddToJumpFolder: return new AddToJumpFolder();
                 case ActionID.ClearClipboard: return new ClearClipboard();
                 case ActionID.CopyDialog: return new CopyDialog();
-                case ActionID.CopyToAnotherFileView: return new CopyToAnotherFileVIew();
+                case ActionID.CopyToAnotherFileView: return new CopyToAnotherFileView();
                 case ActionID.CopyToClipboard: return new CopyToClipboard();
                 case ActionID.CreateFolder: return new CreateFolder();
                 case ActionID.CutToClipboard: return new CutToClipboard();

@@ -32,7 +32,7 @@ namespace SCFiler2.Operation
         {
             // With no files on the clipboard nothing is read or queued; only a short message is
             // shown.
-            if ( !ClipboardManager.IsConatinFiles() )
+            if ( !ClipboardManager.IsContainFiles() )
             {
                 SCFiler2System.ShowTempMessage("クリップボードは空です");
                 return;

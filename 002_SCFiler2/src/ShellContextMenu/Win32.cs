@@ -43,13 +43,13 @@ namespace ShellContextMenu
 	}
 
 	/// <summary>
-	/// Hdr and IDForm are pointer-sized, so the offset of Code after them depends on IntPtr.Size.
+	/// HwndFrom and IDFrom are pointer-sized, so the offset of Code after them depends on IntPtr.Size.
 	/// </summary>
 	[StructLayout(LayoutKind.Sequential)]
 	public struct NMHdr
 	{
-		public IntPtr Hdr;
-		public IntPtr IDForm;
+		public IntPtr HwndFrom;
+		public IntPtr IDFrom;
 		public int Code;
 	}
 
@@ -110,7 +110,7 @@ namespace ShellContextMenu
 	/// </summary>
 	public enum MessageBeep : uint
 	{
-		Okey = 0x00000000,
+		Ok = 0x00000000,
 		IconHand = 0x00000010,
 		IconQuestion = 0x00000020,
 		IconExclamation = 0x00000030,
@@ -146,7 +146,7 @@ namespace ShellContextMenu
 		NoErrorUI = 0x0400,
 		NoCopySecurityAttributes = 0x0800,
 		NoRecursion = 0x1000,
-		NoConectedElements = 0x2000,
+		NoConnectedElements = 0x2000,
 		WantNukeWarning = 0x4000,
 		NoRecurseParsing = 0x8000
 	}

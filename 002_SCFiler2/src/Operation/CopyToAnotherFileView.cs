@@ -2,7 +2,7 @@ namespace SCFiler2.Operation {
     using System.Collections.Generic;
     using SCFiler2.FileSystem;
 
-    public class CopyToAnotherFileVIew : Action {
+    public class CopyToAnotherFileView : Action {
         public override string DisplayString {
             get {
                 return "アイテムを反対のビューにコピー";
