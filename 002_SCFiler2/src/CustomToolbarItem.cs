@@ -81,8 +81,7 @@ namespace SCFiler2
 			if (isGetIconFromExeFile)
 			{
 				//とりあえずダミー
-				SCFiler2.Operation.Action tmp = ActionManager.CreateAction(this.targetActionID);
-				ExecuteExternalTool tool = tmp as ExecuteExternalTool;
+				ExecuteExternalTool tool = ActionManager.CreateAction(this.targetActionID) as ExecuteExternalTool;
 
 				try
 				{

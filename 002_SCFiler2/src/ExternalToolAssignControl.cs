@@ -123,7 +123,7 @@ namespace SCFiler2
             // On cancel the path text is left unchanged.
             if (ofd.ShowDialog() == DialogResult.OK)
             {
-                this.appPathTextbox.Text = ofd.FileName.ToString();
+                this.appPathTextbox.Text = ofd.FileName;
             }
             ofd.Dispose();
         }

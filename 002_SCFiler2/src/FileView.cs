@@ -1439,8 +1439,7 @@ namespace SCFiler2
 		{
 			// In virtual mode the list asks for each row by index, and the row comes from
 			// virtualListView.
-			ListViewItem item = virtualListView.Items[e.ItemIndex].Item;
-			e.Item = item;
+			e.Item = virtualListView.Items[e.ItemIndex].Item;
 		}
 
 
@@ -1705,9 +1704,7 @@ namespace SCFiler2
 			SCFiler2.FileView another=MainForm.Instance.GetAnotherFileView(this);
 			
 			if(another.viewMode==ViewMode.PreviewInPreviewMode){
-				ItemInterface.IFilerItem tmpFocusedFilerItem = this.virtualListView.FocusedItem.FilerItem;
-
-				another.drawPreview(tmpFocusedFilerItem);
+				another.drawPreview(this.virtualListView.FocusedItem.FilerItem);
 			
 			}
 		}

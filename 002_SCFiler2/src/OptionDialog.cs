@@ -113,7 +113,7 @@ namespace SCFiler2
             {
                 // Values above 250 are ignored and the previous maximum is kept. Non-numeric text
                 // is swallowed the same way. Zero and negative numbers are not rejected here.
-                int itemMax = Int32.Parse(this.HistoryViewItemMax.Text.ToString());
+                int itemMax = Int32.Parse(this.HistoryViewItemMax.Text);
                 if (itemMax <= 250)
                 {
                     scf2Sys.Option.HistoryView.ItemMaxNum = itemMax;
@@ -297,9 +297,7 @@ namespace SCFiler2
 			this.ExtensionRelationCustomizeListbox.Items.Clear();
 			for(int i = 0; i < ExtensionRelationCustomize.Instance.Items.Count; i++)
 			{
-				ListViewItem item;
-				int itemnum = i + 1;
-				item = new ListViewItem(itemnum.ToString());
+				ListViewItem item = new ListViewItem((i + 1).ToString());
 				item.SubItems.Add((ExtensionRelationCustomize.Instance.Items[i].expression).ToString());
 				item.SubItems.Add("外部ツール" + (ExtensionRelationCustomize.Instance.Items[i].num + 1).ToString());
 				item.Tag = ExtensionRelationCustomize.Instance.Items[i];
@@ -364,7 +362,6 @@ namespace SCFiler2
 			foreach(ActionManager.ActionID id in ActionManager.AllActionID)
 			{
 				action = ActionManager.CreateAction(id);
-				String displayNameName = ActionManager.GetDisplayString(id);
 				// Items are kept when "all" is selected or when the action's TypeString equals the
 				// chosen name. This relies on Action.GetTypeString producing the same strings as
 				// TypeString.
@@ -521,7 +518,7 @@ namespace SCFiler2
 		private void actionListComboBox_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			Action selected = (Action)this.actionListComboBox.SelectedItem;
-			ExecuteExternalTool ext = (ExecuteExternalTool)(selected as ExecuteExternalTool);
+			ExecuteExternalTool ext = selected as ExecuteExternalTool;
 			if(ext != null)
 			{
 				IsUseExeIconCheckBox.Enabled = true;

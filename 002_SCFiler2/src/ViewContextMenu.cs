@@ -101,7 +101,6 @@ namespace SCFiler2
         {
             MenuItem sendToMenuItem = (MenuItem)sender;
             string path = (string)sendToMenuItem.Tag;
-            MainForm mainForm = MainForm.Instance;
             List<IFilerItem> selectedItems = null;
             string workingDirectory = @"C:\";
 
@@ -115,8 +114,7 @@ namespace SCFiler2
                 // The history view's own selection is sent; a folder history holds folders, so the
                 // item is not taken to be a File.
                 selectedItems = SCFiler2.ViewInterface.ViewInterfaces.CurrentItemView.SelectedFilerItems;
-                IFilerItem f = selectedItems[0];
-                workingDirectory = f.Path;
+                workingDirectory = selectedItems[0].Path;
             }
             else
             {

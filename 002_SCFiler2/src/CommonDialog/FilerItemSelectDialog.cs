@@ -31,10 +31,9 @@ namespace SCFiler2.CommonDialog
             header.Width = this.FilerItemListView.Width - 5;
 
             this.FilerItemListView.Columns.Add(header);
-            ListViewItem listViewItem;
             foreach (IFilerItem item in itemList)
             {
-                listViewItem = new ListViewItem();
+                ListViewItem listViewItem = new ListViewItem();
                 listViewItem.Text = item.Name;
                 // Tag keeps the item itself, so SelectedItem returns the object and not just its
                 // name.

@@ -84,7 +84,7 @@ namespace SCFiler2.FileSystem
             bool isCopied = true; //全てのアイテムをコピーしたかのフラグ
 
             // Copying C:\a\src into D:\b targets D:\b\src.
-            IFolder folder = new Folder(destinationFolder.FullName + "\\" + sourceFolder.Name);
+            Folder folder = new Folder(destinationFolder.FullName + "\\" + sourceFolder.Name);
             // Cancel is checked before each folder and each file, so a cancel takes effect at the
             // next item.
             if (IsCancelRequired) return false;
@@ -95,7 +95,7 @@ namespace SCFiler2.FileSystem
                 // Source attributes are applied only to a newly created folder. An existing folder
                 // keeps its own attributes.
                 System.IO.Directory.CreateDirectory(folder.FullName);
-                ((Folder)folder).Attributes = ((Folder)sourceFolder).Attributes;
+                folder.Attributes = ((Folder)sourceFolder).Attributes;
             }
 
             //ファイルをコピーする

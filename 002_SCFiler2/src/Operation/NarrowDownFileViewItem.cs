@@ -32,7 +32,7 @@ namespace SCFiler2.Operation
 
             // The type check above reads CurrentItemView, but the toggle goes to
             // LastFocusedFileView, so the two can refer to different views.
-            IFileView fileView = (IFileView)ViewInterfaces.LastFocusedFileView;
+            IFileView fileView = ViewInterfaces.LastFocusedFileView;
 
             // 絞り込みモードをON／OFFする。
             fileView.SwitchNarrowDownMode();

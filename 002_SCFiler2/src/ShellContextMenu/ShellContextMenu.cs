@@ -61,10 +61,8 @@ namespace ShellContextMenu
             s.NameMappings = IntPtr.Zero;
             s.ProgressTitle = args.ProgressTitle;
 
-            FileOperationResult r = new FileOperationResult(
+            return new FileOperationResult(
                 args.From, args.To, Shell.SHFileOperation(ref s), s.AnyOperationsAborted);
-
-            return r;
         }
 
         #region Delete

@@ -17,8 +17,7 @@ namespace SCFiler2.Util
 		{
 			supportExtensions = new List<string>();
 
-			ImageCodecInfo[] decoders;
-			decoders = ImageCodecInfo.GetImageDecoders();
+			ImageCodecInfo[] decoders = ImageCodecInfo.GetImageDecoders();
 
 			foreach (ImageCodecInfo info in decoders)
 			{
