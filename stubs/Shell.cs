@@ -337,7 +337,7 @@ namespace Plugin
 					return unchecked((int)0x80004002); // E_NOINTERFACE
 				obj = self;
 				AddRef(self);
-				return 0;
+				return (int)OLEError.S_OK;
 			}
 
 			private static int AddRef(IntPtr self)
@@ -376,7 +376,7 @@ namespace Plugin
 				{
 					foreach (string file in StateOf(self).Files)
 						Open(file, null, null);
-					return 0;
+					return (int)OLEError.S_OK;
 				}
 				catch (Exception e)
 				{

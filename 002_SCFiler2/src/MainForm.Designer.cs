@@ -602,7 +602,7 @@ namespace SCFiler2
             this.leftFileView.Name = "leftFileView";
             this.leftFileView.Size = new System.Drawing.Size(197, 212);
             this.leftFileView.TabIndex = 0;
-            this.leftFileView.ViewMode = default(SCFiler2.ViewInterface.ViewMode);
+            this.leftFileView.ViewMode = SCFiler2.ViewInterface.ViewMode.Normal;
             // 
             // rightFileView
             // 
@@ -611,7 +611,7 @@ namespace SCFiler2
             this.rightFileView.Name = "rightFileView";
             this.rightFileView.Size = new System.Drawing.Size(218, 212);
             this.rightFileView.TabIndex = 0;
-            this.rightFileView.ViewMode = default(SCFiler2.ViewInterface.ViewMode);
+            this.rightFileView.ViewMode = SCFiler2.ViewInterface.ViewMode.Normal;
             // 
             // folderHistory
             // 

@@ -69,9 +69,9 @@ namespace ShellContextMenu
 
         public static void Delete(params string[] files)
         {
-            // Options of 0 pass no flags, so the shell's own confirmation and progress dialogs
+            // Options of None pass no flags, so the shell's own confirmation and progress dialogs
             // apply.
-            Delete(files, (FileOperationOptions)0, IntPtr.Zero, null, null);
+            Delete(files, FileOperationOptions.None, IntPtr.Zero, null, null);
         }
 
         public static void Delete(string[] files, FileOperationOptions options)
@@ -138,7 +138,7 @@ namespace ShellContextMenu
 
         public static void Move(string to, params string[] files)
         {
-            Move(files, to, 0, IntPtr.Zero, null, null);
+            Move(files, to, FileOperationOptions.None, IntPtr.Zero, null, null);
         }
 
         public static void Move(string[] files, string to, FileOperationOptions options)
@@ -197,7 +197,7 @@ namespace ShellContextMenu
 
         public static void Copy(string to, params string[] files)
         {
-            Copy(files, to, (FileOperationOptions)0, IntPtr.Zero, null, null);
+            Copy(files, to, FileOperationOptions.None, IntPtr.Zero, null, null);
         }
 
         public static void Copy(string[] files, string to, FileOperationOptions options)
@@ -256,7 +256,7 @@ namespace ShellContextMenu
 
         public static void Rename(string from, string to)
         {
-            Rename(from, to, 0, IntPtr.Zero, null, null);
+            Rename(from, to, FileOperationOptions.None, IntPtr.Zero, null, null);
         }
 
         public static void Rename(string from, string to, FileOperationOptions options)
@@ -549,7 +549,7 @@ namespace ShellContextMenu
 
         public static void PasteClipboardFiles(string outputDir)
         {
-            PasteClipboardFiles(outputDir, 0, IntPtr.Zero, null, null);
+            PasteClipboardFiles(outputDir, FileOperationOptions.None, IntPtr.Zero, null, null);
         }
 
         public static void PasteClipboardFiles(string outputDir, FileOperationOptions options)
