@@ -39,7 +39,7 @@ namespace SCFiler2
 
         private ExtensionRelationCustomize()
         {
-            // Load()の呼び出し元がないので、最初に使われた時に読み込む
+            // 設定は最初に使われた時に読み込む
             SettingFile file = SettingFile.Instance;
             int count = file.LoadInt(section, "Count", 0);
             for (int i = 1; i <= count; i++)

@@ -23,7 +23,7 @@ namespace SCFiler2
 
         private ExternalToolManager()
         {
-            // Load()の呼び出し元がないので、最初に使われた時に読み込む
+            // 設定は最初に使われた時に読み込む
             SettingFile file = SettingFile.Instance;
             for (int i = 1; i <= tools.Length; i++)
             {

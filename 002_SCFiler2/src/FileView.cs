@@ -53,7 +53,7 @@ namespace SCFiler2
 		// フォルダトレース。ヒストリ機能を実現するためのインスタンス。
 		private FolderTrace folderTrace = new FolderTrace();
 
-		// Suspi ライブラリを使うためのインスタンス
+		// Susie ライブラリを使うためのインスタンス
 		private Susie susie = new Susie() ;
 
 		
@@ -1292,7 +1292,7 @@ namespace SCFiler2
 			// マウスは左クリック（ドロップ操作とシフトキーとアローキーで動作する）
 			else
 			{
-				// Shift キーが押されていたらコピー
+				// Ctrl キーが押されていたらコピー
 				if( (e.KeyState & 8) == 8 && (e.AllowedEffect & DragDropEffects.Copy) == DragDropEffects.Copy)
 				{
 					CopyJob copyJob = new CopyJob(new Folder(this.currentPath),FilerItem.GetFileListFromStringArray(files) );

@@ -233,8 +233,8 @@ namespace SCFiler2
 
         private void MainForm_Load(object sender, EventArgs e)
         {
-            // HostImpl is initialized before the histories and plugins are loaded, which
-            // presumably rely on it.
+            // HostImpl sets PluginInterface.Host.Instance, which plugins use, so it is initialized
+            // before they are loaded.
             HostImpl.Initialize();
             
             // The saved layout is restored in Load rather than the constructor, once the designer

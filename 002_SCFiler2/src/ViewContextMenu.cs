@@ -111,8 +111,7 @@ namespace SCFiler2
             }
             else if (ViewInterfaces.CurrentItemView.Type == ViewType.HistoryView)
             {
-                // The history view's own selection is sent; a folder history holds folders, so the
-                // item is not taken to be a File.
+                // The history view's own selection is sent, from the first item's folder.
                 selectedItems = SCFiler2.ViewInterface.ViewInterfaces.CurrentItemView.SelectedFilerItems;
                 workingDirectory = selectedItems[0].Path;
             }

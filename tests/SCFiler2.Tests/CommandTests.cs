@@ -33,7 +33,7 @@ namespace SCFiler2.Tests
             Assert.Equal(Enum.GetValues(typeof(ActionID)).Length, seen.Count);
         }
 
-        // ExternalToolContextMenu runs tool n through ExecuteExternalTool1 + (n - 1).
+        // The five IDs, in order, run the external tools 1 to 5.
         [Fact]
         public void ExternalToolIDsAreConsecutiveAndRunToolsOneToFive()
         {

@@ -3,7 +3,7 @@ using System;
 namespace SCFiler2.ListViewControl
 {
 	/// <summary>
-	/// Controller for the Explorer select mode. Basic and Prefix searchers are always registered;
+	/// Controller for the Normal select mode. Basic and Prefix searchers are always registered;
 	/// an Incremental or Migemo searcher exists only while that search mode has been added.
 	/// </summary>
 	public class NormalListViewController : ListViewController

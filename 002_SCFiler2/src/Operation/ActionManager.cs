@@ -9,7 +9,7 @@ namespace SCFiler2.Operation
     public class ActionManager
     {
         /// <summary>
-        /// ExecuteExternalTool1-5 stay consecutive: ExternalToolContextMenu indexes them by tool.
+        /// ExecuteExternalTool1-5 run the external tools 1 to 5.
         /// </summary>
         public enum ActionID
         {

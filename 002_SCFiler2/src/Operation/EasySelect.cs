@@ -31,8 +31,8 @@ namespace SCFiler2.Operation
             if (ViewInterfaces.CurrentItemView.Type == ViewType.FileView)
             {
                 IFileView targetView = ViewInterfaces.LastFocusedFileView;
-                // Mark mode stays on until something resets it; paste and forward both set it back
-                // to None.
+                // Easy select mode stays on until something resets it; paste and forward both set
+                // it back to Normal.
                 targetView.SelectMode = SelectMode.Easy;
             }
             else

@@ -198,7 +198,7 @@ namespace SCFiler2.Operation
 			{
 				JobManager.Instance.ExecuteJobNow(moveJob);
 			}
-			// Both panes are refreshed and put back into normal select mode and browse
+			// Both panes are refreshed and put back into normal select mode and normal view
 			// mode after the move.
 			ViewInterfaces.CheckUpdateAllView();
 			fileView.UpdateView();
