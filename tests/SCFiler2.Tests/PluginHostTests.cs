@@ -21,7 +21,7 @@ namespace SCFiler2.Tests
             // The example as the build copied it into the exe's Plugins folder, loaded from a
             // Plugins folder of our own.
             string built = Path.Combine(Path.GetDirectoryName(typeof(PluginHostTests).Assembly.Location),
-                "..", "..", "..", "..", "..", "002_SCFiler2", "bin", "Debug", "net48", "Plugins", "SCFiler2.ExamplePlugin.dll");
+                "..", "..", "..", "..", "..", "SCFiler2", "bin", "Debug", "net48", "Plugins", "SCFiler2.ExamplePlugin.dll");
             Directory.CreateDirectory(Path.Combine(dir, "Plugins"));
             System.IO.File.Copy(built, Path.Combine(dir, "Plugins", "SCFiler2.ExamplePlugin.dll"));
             savedPluginFolder = (string)pluginFolder.GetValue(PluginManager.Instance);
